@@ -102,7 +102,7 @@ internal static class ReportPathLocator
                             // because the wildcard match alone can also return longer extensions.
                             if (file != null && file.Exists && file.Extension == extension.Substring(dotIndex))
                             {
-                                string name = file.Name.Substring(0, file.Name.Length - extension.Length);
+                                string name = file.Name.Substring(0, file.Name.Length - file.Extension.Length);
 
                                 if (fullNames)
                                 {

@@ -11,14 +11,8 @@ using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
 
 using QuaroFen.Database;
-using QuaroFen.Application;
 using System.Collections;
-using Tekla.Structures.Filtering;
-using Tekla.Structures.Filtering.Categories;
-using Tekla.Structures.Catalogs;
 using cs_net_lib;
-using Tekla.Structures.ModelInternal;
-using Tekla.Technology.Akit.UserScript;
 using System.Diagnostics;
 
 using Assembly = Tekla.Structures.Model.Assembly;
@@ -89,7 +83,7 @@ namespace QuaroFen
                     // AssociatedApp gives both "AssociatedReadingApplication". Any other mode
                     // gives changedValue "AssociatedReadingApplication" and otherValue
                     // "ReportGenerator". The report methods only test otherValue.
-                    string changedValue = Settings.Display == ReportSettings.DisplayMode.Report ? "ReportGenerator" : "AssociatedReadingApplication";
+                    string changedValue = Settings.Display == ReportSettings.DisplayMode.TSDialog ? "ReportGenerator" : "AssociatedReadingApplication";
                     string otherValue = Settings.Display == ReportSettings.DisplayMode.AssociatedApp ? "AssociatedReadingApplication" : "ReportGenerator";
 
                     cc_SelectUserInterfaceValuesInTeklaStructures(changedValue, otherValue);
@@ -519,7 +513,7 @@ namespace QuaroFen
             {
                 List<String> pathsList = new List<String>();
                 bool isValid = false;
-                var teklaPath = SettingsCache.GetSetting(DatabaseConstants.TeklaPathAppKey);
+                var teklaPath = SettingsCache.ReadSetting(DatabaseConstants.TeklaPathAppKey);
 
                 // Search paths come from one ';'-separated setting. Empty segments are dropped,
                 // and each entry is made absolute with DirectoryInfo, relative to the current
@@ -556,7 +550,7 @@ namespace QuaroFen
 
                 if (!isValid)
                 {
-                    pathsList = SettingsCache.GetSetting(DatabaseConstants.WorkPathsKey).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => new DirectoryInfo(s).FullName).ToList();
+                    pathsList = SettingsCache.ReadSetting(DatabaseConstants.WorkPathsKey).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => new DirectoryInfo(s).FullName).ToList();
                     isValid = ExcelReportWriter.GenerateReport(description, pathsList, name);
                 }
 
@@ -567,7 +561,7 @@ namespace QuaroFen
 
                 if (!isValid)
                 {
-                    pathsList = SettingsCache.GetSetting(DatabaseConstants.UserPathsKey).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => new DirectoryInfo(s).FullName).ToList();
+                    pathsList = SettingsCache.ReadSetting(DatabaseConstants.UserPathsKey).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => new DirectoryInfo(s).FullName).ToList();
                     isValid = ExcelReportWriter.GenerateReport(description, pathsList, name);
                 }
 
@@ -578,7 +572,7 @@ namespace QuaroFen
 
                 if (!isValid)
                 {
-                    pathsList = SettingsCache.GetSetting(DatabaseConstants.CompanyPathsKey).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => new DirectoryInfo(s).FullName).ToList();
+                    pathsList = SettingsCache.ReadSetting(DatabaseConstants.CompanyPathsKey).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => new DirectoryInfo(s).FullName).ToList();
                     isValid = ExcelReportWriter.GenerateReport(description, pathsList, name);
                 }
 
@@ -589,7 +583,7 @@ namespace QuaroFen
 
                 if (!isValid)
                 {
-                    pathsList = SettingsCache.GetSetting(DatabaseConstants.DefaultWorkPathsKey).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => new DirectoryInfo(s).FullName).ToList();
+                    pathsList = SettingsCache.ReadSetting(DatabaseConstants.DefaultWorkPathsKey).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => new DirectoryInfo(s).FullName).ToList();
                     isValid = ExcelReportWriter.GenerateReport(description, pathsList, name);
                 }
 
@@ -613,7 +607,7 @@ namespace QuaroFen
 
         private static void cc_GetAppSettings()
         {
-            var appSetValue = SettingsCache.GetSetting(DatabaseConstants.ReportDirectoryKey);
+            var appSetValue = SettingsCache.ReadSetting(DatabaseConstants.ReportDirectoryKey);
             // A blank or whitespace value keeps the current ReportConstants.SettingsFileName. This
             // folder name is later placed between the model path and each report file name.
             if (!string.IsNullOrWhiteSpace(appSetValue)) ReportConstants.SettingsFileName = appSetValue;

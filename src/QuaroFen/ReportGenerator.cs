@@ -454,7 +454,7 @@ namespace QuaroFen
             // This uses the Where overload with an index, so ReportView_GetItemChecked looks up
             // the check state by position. Cast<string> requires every item to be a string.
             reportSettings.SelectedReports = this.reportView.Items.Cast<string>().Where(ReportView_GetItemChecked).ToList();
-            reportSettings.ReportObjects = this.reportObjectsSelected.Checked ? ReportSettings.ReportObjectSelection.SELECTED : ReportSettings.ReportObjectSelection.ALL;
+            reportSettings.ReportObjects = this.reportObjectsSelected.Checked ? ReportSettings.ReportObjectSelection.Selected : ReportSettings.ReportObjectSelection.All;
             // The subdivision index is cast straight to the enum, so the order of the
             // reportSubdivision items must match the enum order. With no selection, the index is
             // -1.
@@ -470,16 +470,16 @@ namespace QuaroFen
             reportSettings.Title3 = this.reportTitle3.Text;
 
             // Never takes precedence over Custom, and Default applies when neither is checked.
-            var displayOption = this.optionDisplayNever.Checked ? ReportSettings.DisplayMode.Never :
-                        this.optionDisplayCustom.Checked ? ReportSettings.DisplayMode.CustomViewer :
-                        ReportSettings.DisplayMode.DefaultViewer;
+            var displayOption = this.optionDisplayNever.Checked ? ReportSettings.DisplayMode.Dont :
+                        this.optionDisplayCustom.Checked ? ReportSettings.DisplayMode.AssociatedApp :
+                        ReportSettings.DisplayMode.TSDialog;
             reportSettings.Display = displayOption;
 
             // The settings are written before the macro runs so that the macro can read them.
             File.WriteAllText(ReportConstants.AssemblyDirectory, ModelObjectResolver.pr<ReportSettings>(reportSettings));
             // The macro text is decoded, its placeholder is replaced with the location of this
             // assembly, and the result is encoded again to base64 before it is passed to RunMacro.
-            string macro = Encoding.UTF8.GetString(Convert.FromBase64String(ResourceStrings.axm(18395))).Replace(ResourceStrings.axm(16725), typeof(ReportGenerator).Assembly.Location);
+            string macro = Encoding.UTF8.GetString(Convert.FromBase64String(ReportConstants.EmbeddedScriptData)).Replace(ResourceStrings.axm(16725), typeof(ReportGenerator).Assembly.Location);
             Misc.RunMacro(Convert.ToBase64String(Encoding.UTF8.GetBytes(macro)), true);
         }
 
