@@ -89,7 +89,7 @@ internal class OutputFileNamer
                         }
                         else if
                             (string.IsNullOrEmpty
-                                 (ExtractNumber(QuaroFen.ReportFileNameGeneratorWindow.IndexOptions[int.Parse(index)])))
+                                 (ExtractNumber(QuaroFen.ReportFileNameGeneratorWindow.IndexOptions[int.Parse(index.Trim('[', ']'))])))
                         {
                             width = 32767;
                         }
@@ -98,7 +98,7 @@ internal class OutputFileNamer
                             width =
                                 int.Parse
                                     (ExtractNumber(QuaroFen
-                                            .ReportFileNameGeneratorWindow.IndexOptions[int.Parse(index)]));
+                                            .ReportFileNameGeneratorWindow.IndexOptions[int.Parse(index.Trim('[', ']'))]));
                         }
                     }
 

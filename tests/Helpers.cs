@@ -83,6 +83,22 @@ internal static class Run
         return (messages, output.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.TrimEnd('\r')).ToList());
     }
 
+    public static List<ModelObject> AllObjects()
+    {
+        var objects = new List<ModelObject>();
+        ModelObjectEnumerator all = new Model().GetModelObjectSelector().GetAllObjects();
+        while (all.MoveNext()) objects.Add(all.Current);
+        return objects;
+    }
+
+    /// <summary>Empties the process-wide settings cache, so that the next read goes to the sources again.</summary>
+    public static SortedList<string, string> ForgetSettings()
+    {
+        var cache = (SortedList<string, string>)typeof(SettingsCache).GetField("fta", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        cache.Clear();
+        return cache;
+    }
+
     public static object Call(object target, string method, params object[] arguments)
     {
         Type type = target as Type ?? target.GetType();

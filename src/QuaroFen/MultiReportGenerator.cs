@@ -79,7 +79,7 @@ namespace QuaroFen
             {
                 try
                 {
-                    // The result depends on the mode. Report gives both values "ReportGenerator".
+                    // The result depends on the mode. TSDialog gives both values "ReportGenerator".
                     // AssociatedApp gives both "AssociatedReadingApplication". Any other mode
                     // gives changedValue "AssociatedReadingApplication" and otherValue
                     // "ReportGenerator". The report methods only test otherValue.
