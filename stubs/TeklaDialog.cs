@@ -37,27 +37,33 @@ namespace Tekla.Structures.Dialog
         public string Language { get; set; } = "enu";
     }
 
-    /// <summary>A plug-in's dialog: a form whose attribute values are its controls' values.</summary>
+    /// <summary>
+    /// A plug-in's dialog. Each control bound to an attribute has a value in the dialog's attribute
+    /// data: SetAttributeValue sets that value and leaves the control as it is; GetAttributeValue
+    /// reads it, or the control's own value while none has been set.
+    /// </summary>
     public class PluginFormBase : Form
     {
         protected StructuresExtender structuresExtender = new StructuresExtender();
+        private readonly Dictionary<Control, object> attributes = new Dictionary<Control, object>();
 
         public Localization Localization { get; } = new Localization();
 
         public T GetAttributeValue<T>(Control control)
         {
             object value;
-            if (control is ComboBox) value = ((ComboBox)control).SelectedIndex;
-            else if (control is CheckBox) value = ((CheckBox)control).Checked;
-            else value = control.Text;
+            if (!attributes.TryGetValue(control, out value))
+            {
+                if (control is ComboBox) value = ((ComboBox)control).SelectedIndex;
+                else if (control is CheckBox) value = ((CheckBox)control).Checked;
+                else value = control.Text;
+            }
             return (T)Convert.ChangeType(value, typeof(T));
         }
 
         public void SetAttributeValue(Control control, object value)
         {
-            if (control is ComboBox) ((ComboBox)control).SelectedIndex = Convert.ToInt32(value);
-            else if (control is CheckBox) ((CheckBox)control).Checked = Convert.ToBoolean(value);
-            else control.Text = Convert.ToString(value);
+            attributes[control] = value;
         }
     }
 }

@@ -434,7 +434,7 @@ namespace QuaroFen
         {
             try
             {
-                foreach (int index in this.reportView.CheckedIndices) this.reportView.SetItemCheckState(index, CheckState.Unchecked);
+                foreach (int index in this.reportView.CheckedIndices.Cast<int>().ToList()) this.reportView.SetItemCheckState(index, CheckState.Unchecked);
             }
             catch (Exception er)
             {
