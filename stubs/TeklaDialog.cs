@@ -38,32 +38,29 @@ namespace Tekla.Structures.Dialog
     }
 
     /// <summary>
-    /// A plug-in's dialog. Each control bound to an attribute has a value in the dialog's attribute
-    /// data: SetAttributeValue sets that value and leaves the control as it is; GetAttributeValue
-    /// reads it, or the control's own value while none has been set.
+    /// A plug-in's dialog. The value of an attribute is the value of the control bound to it:
+    /// SetAttributeValue sets the control, as loading saved settings does, and GetAttributeValue reads it.
     /// </summary>
     public class PluginFormBase : Form
     {
         protected StructuresExtender structuresExtender = new StructuresExtender();
-        private readonly Dictionary<Control, object> attributes = new Dictionary<Control, object>();
 
         public Localization Localization { get; } = new Localization();
 
         public T GetAttributeValue<T>(Control control)
         {
             object value;
-            if (!attributes.TryGetValue(control, out value))
-            {
-                if (control is ComboBox) value = ((ComboBox)control).SelectedIndex;
-                else if (control is CheckBox) value = ((CheckBox)control).Checked;
-                else value = control.Text;
-            }
+            if (control is ComboBox) value = ((ComboBox)control).SelectedIndex;
+            else if (control is CheckBox) value = ((CheckBox)control).Checked;
+            else value = control.Text;
             return (T)Convert.ChangeType(value, typeof(T));
         }
 
         public void SetAttributeValue(Control control, object value)
         {
-            attributes[control] = value;
+            if (control is ComboBox) ((ComboBox)control).SelectedIndex = Convert.ToInt32(value);
+            else if (control is CheckBox) ((CheckBox)control).Checked = Convert.ToBoolean(value);
+            else control.Text = Convert.ToString(value);
         }
     }
 }

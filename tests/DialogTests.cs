@@ -107,6 +107,7 @@ public class DialogTests
             Assert.Equal(1, dialog.GetAttributeValue<int>(objects));
             radio("reportObjectsAll").Checked = true;
             Assert.Equal(0, dialog.GetAttributeValue<int>(objects));
+            // As loading saved settings does; box and buttons must not set each other back without end.
             objects.SelectedIndex = 1;
             Assert.True(radio("reportObjectsSelected").Checked);
             Assert.False(radio("reportObjectsAll").Checked);

@@ -1430,16 +1430,17 @@ namespace QuaroFen
         /// <summary>
         /// The radio buttons and the attribute-bound reportObjectsOption box mirror each other, so
         /// the choice is saved and loaded with the settings. This handler runs on both checking and
-        /// unchecking.
+        /// unchecking, but only the button being checked sets the box, or box and buttons would
+        /// set each other back without end.
         /// </summary>
         private void ReportObjectsAll_CheckedChanged(object sender, EventArgs e)
         {
-            SetAttributeValue(this.reportObjectsOption, 0);
+            if (this.reportObjectsAll.Checked) SetAttributeValue(this.reportObjectsOption, 0);
         }
 
         private void ReportObjectsSelected_CheckedChanged(object sender, EventArgs e)
         {
-            SetAttributeValue(this.reportObjectsOption, 1);
+            if (this.reportObjectsSelected.Checked) SetAttributeValue(this.reportObjectsOption, 1);
         }
 
         private void ReportObjectsOption_SelectedIndexChanged(object sender, EventArgs e)
@@ -1458,17 +1459,17 @@ namespace QuaroFen
         /// </summary>
         private void OptionDisplayDefault_CheckedChanged(object sender, EventArgs e)
         {
-            SetAttributeValue(this.dropdownExtension, 0);
+            if (this.optionDisplayDefault.Checked) SetAttributeValue(this.dropdownExtension, 0);
         }
 
         private void OptionDisplayCustom_CheckedChanged(object sender, EventArgs e)
         {
-            SetAttributeValue(this.dropdownExtension, 1);
+            if (this.optionDisplayCustom.Checked) SetAttributeValue(this.dropdownExtension, 1);
         }
 
         private void OptionDisplayNever_CheckedChanged(object sender, EventArgs e)
         {
-            SetAttributeValue(this.dropdownExtension, 2);
+            if (this.optionDisplayNever.Checked) SetAttributeValue(this.dropdownExtension, 2);
         }
 
         private void DropdownExtension_SelectedIndexChanged(object sender, EventArgs e)
