@@ -46,7 +46,8 @@ class ReportExporter
     /// <summary>
     /// Sets the report dialog, picks the report template, then writes the file name and presses a
     /// button; the splitting mode decides which export path runs. The name that is returned is the
-    /// one last computed, even after an error.
+    /// one written, relative to the report folder (by phase with its phase folder), or after an
+    /// error the one last computed.
     /// </summary>
     internal static string CreateReport(string outputFile, ArrayList objects, Tekla.Structures.Model.Phase startPhase, int count)
     {
@@ -58,10 +59,9 @@ class ReportExporter
        
         try
         {
-            // The date goes on before the uniqueness check, so the check tests the name that will
-            // really be written.
+            // The date goes on here; the uniqueness check is made on the name that is really
+            // written, once prefix, postfix, pattern and phase folder are in it.
             AppendDateToName(ref fileName);
-            MakeUniqueFileName(ref fileName);
 
             if (MultiReportGenerator.Settings.Display == ReportSettings.DisplayMode.TSDialog)
             {
@@ -80,32 +80,34 @@ class ReportExporter
             {
                 if (MultiReportGenerator.Settings.ReportSubdivision == ReportSettings.ReportSubdivideMode.ByPhase)
                 {
-                    ExportByPhase(prefixText, posfixText, fileName, LoadFileDir, objects, startPhase, count);
+                    fileName = ExportByPhase(prefixText, posfixText, fileName, LoadFileDir, objects, startPhase, count);
                 }
                 else if (MultiReportGenerator.Settings.ReportSubdivision == ReportSettings.ReportSubdivideMode.ByAssembly)
                 {
-                    ExportByAssembly(prefixText, posfixText, fileName, LoadFileDir, objects, count);
+                    fileName = ExportByAssembly(prefixText, posfixText, fileName, LoadFileDir, objects, count);
                 }
                 else
                 {
                     // objects[0] is read without a count check, so an empty list throws here and
                     // the error is shown in the message box.
                     fileName = BuildOutputFileName(prefixText, posfixText, fileName, (objects[0] as ModelObject), count);
+                    MakeUniqueFileName(ref fileName);
                     MultiReportGenerator.ScriptInterface.ValueChange(ResourceStrings.axm(19690), ResourceStrings.axm(22868), fileName);
                     MultiReportGenerator.ScriptInterface.PushButton(ResourceStrings.axm(22875), ResourceStrings.axm(19690));
                 }
             }
             else if (MultiReportGenerator.Settings.ReportSubdivision == ReportSettings.ReportSubdivideMode.ByPhase)
             {
-                ExportByPhase(prefixText, posfixText, fileName, LoadFileDir, objects, startPhase, count);
+                fileName = ExportByPhase(prefixText, posfixText, fileName, LoadFileDir, objects, startPhase, count);
             }
             else if (MultiReportGenerator.Settings.ReportSubdivision == ReportSettings.ReportSubdivideMode.ByAssembly)
             {
-                ExportByAssembly(prefixText, posfixText, fileName, LoadFileDir, objects, count);
+                fileName = ExportByAssembly(prefixText, posfixText, fileName, LoadFileDir, objects, count);
             }
             else
             {
                 fileName = BuildOutputFileName(prefixText, posfixText, fileName, (objects[0] as ModelObject), count);
+                MakeUniqueFileName(ref fileName);
                 MultiReportGenerator.ScriptInterface.ValueChange(ResourceStrings.axm(19690), ResourceStrings.axm(22868), fileName);
                 MultiReportGenerator.ScriptInterface.PushButton(ResourceStrings.axm(22902), ResourceStrings.axm(19690));
             }
@@ -222,7 +224,7 @@ class ReportExporter
         return fileName;
     }
 
-    private static void ExportByAssembly(string prefix, string posfix, string tempFile, string workPath, ArrayList objects, int count)
+    private static string ExportByAssembly(string prefix, string posfix, string tempFile, string workPath, ArrayList objects, int count)
     {
         ModelObjectSelector mos = new ModelObjectSelector();
 
@@ -235,10 +237,12 @@ class ReportExporter
             MakeUniqueFileName(ref fn);
             MultiReportGenerator.ScriptInterface.ValueChange(ResourceStrings.axm(19690), ResourceStrings.axm(22868), workPath + fn);
             MultiReportGenerator.ScriptInterface.PushButton(ResourceStrings.axm(22875), ResourceStrings.axm(19690));
+            return fn;
         }
+        return tempFile;
     }
 
-    private static void ExportByPhase(string prefix, string posfix, string tempFile, string workPath, ArrayList objects, Phase startPhase, int count)
+    private static string ExportByPhase(string prefix, string posfix, string tempFile, string workPath, ArrayList objects, Phase startPhase, int count)
     {
         ModelObjectSelector mos = new ModelObjectSelector();
 
@@ -261,6 +265,8 @@ class ReportExporter
             MakeUniqueFileName(ref fullPath);
             MultiReportGenerator.ScriptInterface.ValueChange(ResourceStrings.axm(19690), ResourceStrings.axm(22868), workPath + fullPath);
             MultiReportGenerator.ScriptInterface.PushButton(ResourceStrings.axm(22875), ResourceStrings.axm(19690));
+            return fullPath;
         }
+        return tempFile;
     }
 }

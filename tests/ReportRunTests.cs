@@ -149,6 +149,12 @@ public class ReportRunTests
             settings.Overwrite = true;
             Assert.Equal("List.xsr", create());
             Assert.False(File.Exists(existing));
+            // Only the name really written is checked: a report under the bare name stays.
+            model.Write("axm19744List.xsr");
+            settings.Prefix = true;
+            Assert.Equal("P_List.xsr", create());
+            Assert.True(File.Exists(existing));
+            settings.Prefix = false;
 
             settings.AdvancedPath = "AB,REP_,Default;PartPositionZ,,Default";
             Assert.Equal("REP_A1.xsr", create());
