@@ -157,6 +157,9 @@ public class DialogTests
             Assert.Equal(5, ModelObjectResolver.pn<TextBox>(restoredDrawing).Single().MaxLength);
             ModelObjectResolver.pn<ComboBox>(restoredDrawing).Single().SelectedIndex = 11;
             Assert.Equal(15, ModelObjectResolver.pn<TextBox>(restoredDrawing).Single().MaxLength);
+            ModelObjectResolver.pn<TextBox>(restoredDrawing).Single().Text = "a,b;c%";
+            var again = new ReportFileNameGeneratorWindow(dialog) { LayoutState = restored.LayoutState };
+            Assert.Equal("a,b;c%", ModelObjectResolver.pn<TextBox>(Run.Get<FlowLayoutPanel>(again, "flpOutput")).Single().Text);
 
             Run.Call(window, "flp_DragDrop", Run.Get<FlowLayoutPanel>(window, "flpDelimiters"),
                 new DragEventArgs(new DataObject(output.Controls[0]), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));

@@ -175,7 +175,8 @@ namespace QuaroFen
 
     /// <summary>
     /// Serialises each output element as "Tag,Text,ComboIndex", separated by ';', with the trailing
-    /// ';' removed. A missing text box or combo box is written as NullText. Example:
+    /// ';' removed. A missing text box or combo box is written as NullText. In the text, '%', ','
+    /// and ';' are written as "%25", "%2C" and "%3B", so they do not split it. Example:
     /// "btnTime,abc,0;btnDash,null,null".
     /// </summary>
     internal String LayoutState
@@ -192,7 +193,7 @@ namespace QuaroFen
           TextBox tbTextBox = (TextBox)GetControl(typeof(TextBox), pOutputElement.Controls);
           ComboBox cbComboBox = (ComboBox)GetControl(typeof(ComboBox), pOutputElement.Controls);
 
-          sbInput.AppendFormat("{0},{1},{2};", bButton.Tag, tbTextBox == null ? NullText : tbTextBox.Text, cbComboBox == null ? NullText : cbComboBox.SelectedIndex.ToString());
+          sbInput.AppendFormat("{0},{1},{2};", bButton.Tag, tbTextBox == null ? NullText : tbTextBox.Text.Replace("%", "%25").Replace(",", "%2C").Replace(";", "%3B"), cbComboBox == null ? NullText : cbComboBox.SelectedIndex.ToString());
         }
 
         return sbInput.ToString().TrimEnd(';');
@@ -210,7 +211,7 @@ namespace QuaroFen
             Control.ControlCollection pParent = null;
 
             // Divider tags are looked up in flpInput, and every other tag in flpDelimiters. A tag
-            // found in neither palette creates no panel.
+            // found in neither palette creates no panel and is skipped.
             if (strDELIMITER_PARTS.Contains(aElement[0]))
             {
               pParent = flpInput.Controls;
@@ -230,12 +231,17 @@ namespace QuaroFen
               bSource = (Button)GetControl(typeof(Button), pTempPanel.Controls);
             }
 
+            if (pTempPanel == null)
+            {
+              continue;
+            }
+
             TextBox tbCustomFileName = null;
 
             if (!aElement[1].Equals(NullText))
             {
               tbCustomFileName = (TextBox)GetControl(typeof(TextBox), pTempPanel.Controls);
-              tbCustomFileName.Text = aElement[1];
+              tbCustomFileName.Text = aElement[1].Replace("%3B", ";").Replace("%2C", ",").Replace("%25", "%");
 
               // aElement[2] is the saved combo index. The limit is the number shown at that index:
               // index 11 gives "15", so MaxLength is 15. Index 0 ("Max") has no digits, so
@@ -360,7 +366,10 @@ namespace QuaroFen
     {
       // The width is the measured text width plus padding plus adjust. For example, 30.6px of text
       // with padding 3 and adjust 10 gives 43.
-      return (Int32)CreateGraphics().MeasureString(text, font).Width + padding + adjust;
+      using (Graphics gMeasure = CreateGraphics())
+      {
+        return (Int32)gMeasure.MeasureString(text, font).Width + padding + adjust;
+      }
     }
 
     private void cbInputLength_SelectedIndexChanged(object sender, EventArgs e)
