@@ -55,9 +55,9 @@ internal static class SettingsCache
                     string line = reader.ReadLine();
                     while (line != null)
                     {
-                        // Prefix match, so a line for a longer name that begins with advOp also
-                        // matches.
-                        if (line.StartsWith(advOp))
+                        // The name before the first '=' must be advOp itself, so a line for a
+                        // longer name that begins with advOp does not match.
+                        if (line.Split('=')[0].TrimEnd() == advOp)
                         {
                             // Takes everything after the first '='; a line without '=' yields the
                             // whole line.
@@ -81,7 +81,7 @@ internal static class SettingsCache
                         string line = reader.ReadLine();
                         while (line != null)
                         {
-                            if (line.StartsWith(advOp))
+                            if (line.Split('=')[0].TrimEnd() == advOp)
                             {
                                 v = line.Substring(line.IndexOf("=") + 1);
                                 break;

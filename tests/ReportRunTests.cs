@@ -205,8 +205,8 @@ public class ReportRunTests
             Environment.SetEnvironmentVariable("QF_OPTION", "environment");
             Environment.SetEnvironmentVariable("QF_ENV", "environment");
             Environment.SetEnvironmentVariable("QF_LOCAL", "environment");
-            model.Write("XS_User_Variables.txt", "QF_LOCAL=local", "QF_BOTH=local");
-            model.Write("Model/12_XS_User_Variables.txt", "QF_BOTH=model file", "QF_FILE=model file");
+            model.Write("XS_User_Variables.txt", "QF_LOCALE=other", "QF_LOCAL=local", "QF_BOTH=local");
+            model.Write("Model/12_XS_User_Variables.txt", "QF_BOTH=model file", "QF_FILES=other", "QF_FILE=model file");
             cache["XS_BUILDING_PATH"] = model.Path;
             cache["XS_BUILDING_NUMBER"] = "12";
 
