@@ -59,9 +59,8 @@ class Comparers
 
         public int CompareTo(string value)
         {
-            // This passes the comparer itself as the first object, so the type check fails and the
-            // culture comparer gets a non-string.
-            return Compare(this, value);
+            // The comparer holds no string of its own, so its text stands for it under the same rule.
+            return Compare(ToString(), value);
         }
 
         /// <summary>

@@ -43,8 +43,8 @@ internal static class ReportPathLocator
         }
 
         /// <summary>
-        /// Joins folder and file name by plain concatenation, so each folder must already end with
-        /// a separator. Returns null when nothing matches or an exception is caught.
+        /// Joins folder and file name with a separator where the folder has none. Returns null when
+        /// nothing matches or an exception is caught.
         /// </summary>
         internal static System.IO.FileInfo FindFileInFolders
             (System.Collections.Generic.List<string> folders, string fileName)
@@ -54,9 +54,9 @@ internal static class ReportPathLocator
                 foreach (string folder in folders)
                 {
                     // A match stops the search, which leaves duplicates in later folders unseen.
-                    if (System.IO.File.Exists(folder + fileName))
+                    if (System.IO.File.Exists(System.IO.Path.Combine(folder, fileName)))
                     {
-                        return new System.IO.FileInfo(folder + fileName);
+                        return new System.IO.FileInfo(System.IO.Path.Combine(folder, fileName));
                     }
                 }
             }

@@ -183,6 +183,9 @@ public class DialogTests
 
             Assert.Equal(new[] { "Alpha", "Gamma", "alpha", "beta" }, ReportPathLocator.GetFileNamesInFolders(new List<string> { first, second, "missing" }, ".xsr"));
             Assert.Contains(Path.Combine(second, "beta.xsr"), ReportPathLocator.GetFileNamesInFolders(new List<string> { first, second }, ".xsr", true));
+            Assert.Equal(Path.Combine(second, "Gamma.xsr"), ReportPathLocator.FindFileInFolders(new List<string> { first, second }, "Gamma.xsr").FullName);
+            var comparer = new Comparers.CaseAwareComparer();
+            Assert.Equal(0, comparer.CompareTo(comparer.ToString()));
 
             Directory.CreateDirectory(Path.Combine(model.Path, "Excel_templates"));
             Assert.Equal(model.Path + @"\Excel_templates", ReportPathLocator.CollectProjectPaths().Single());
