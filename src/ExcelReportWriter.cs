@@ -92,6 +92,7 @@ internal class ExcelReportWriter
     {
         bool SV_Result = true;
 
+        System.Globalization.CultureInfo CULINFO = System.Threading.Thread.CurrentThread.CurrentCulture;    //need when using 2 languages
 
         try
         {
@@ -106,26 +107,28 @@ internal class ExcelReportWriter
             string SV_Current_Directory = System.IO.Directory.GetCurrentDirectory();
             object SV_Excel_WB_Name = SV_Current_Directory + @"\" + ReportConstants.SettingsFileName + @"\" + SV_Report_File_Name;
 
-            System.Globalization.CultureInfo CULINFO = System.Threading.Thread.CurrentThread.CurrentCulture;    //need when using 2 languages
             // Excel Interop calls can fail under a non-English culture, so en-US is set around the
-            // call and restored after.
+            // call and restored after, also when Run throws.
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             Excel_Application.Run(SV_Excel_Macro_Name, SV_Excel_WB_Name);
-            // Not reached if Run throws, so the culture stays en-US in that case.
-            System.Threading.Thread.CurrentThread.CurrentCulture = CULINFO;
         }
         catch
         {
             MessageBox.Show("Could not place images");
             SV_Result = false;
         }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = CULINFO;
+        }
         return SV_Result;
     }
 
     private static void Excel_Kill()
     {
-        Excel_Workbook.Close(false, ST_Report_Name, false);
+        if (Excel_Workbook != null)
+            Excel_Workbook.Close(false, ST_Report_Name, false);
     }
 
     private static bool Copy_Report_Template(string SV_Report_Folder, string SV_Template_File)
@@ -161,9 +164,10 @@ internal class ExcelReportWriter
 
         ST_Report_Name = SV_Workbook_Name;
 
+        System.Globalization.CultureInfo CULINFO = System.Threading.Thread.CurrentThread.CurrentCulture;    //need when using 2 languages
+
         try
         {
-            System.Globalization.CultureInfo CULINFO = System.Threading.Thread.CurrentThread.CurrentCulture;    //need when using 2 languages
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             if (File.Exists(SV_Workbook_Name))
@@ -184,15 +188,18 @@ internal class ExcelReportWriter
             Excel_Workbook = Excel_Application.Workbooks.Open(SV_Workbook_Name, 0,
                 false, 1, ST_File_Path, ST_Missing, true, ST_Missing,
                 ST_Missing, false, false, ST_Missing, false, Type.Missing, Type.Missing);
-
-            System.Threading.Thread.CurrentThread.CurrentCulture = CULINFO;
         }
         catch
         {
-            // Excel_Workbook may still be null or hold an earlier workbook here.
+            // Excel_Workbook may still be null or hold an earlier workbook here; a null one is
+            // not closed.
             Excel_Kill();
 
             SV_Result = false;
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = CULINFO;
         }
 
         return SV_Result;
