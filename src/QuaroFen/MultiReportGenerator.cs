@@ -246,7 +246,7 @@ namespace QuaroFen
                     }
                     catch (Exception exc)
                     {
-                        exc.ToString();
+                        MessageBox.Show(exc.Message + "\n" + exc.StackTrace);
                     }
                 }
                 // count goes up once per report, even when no application was opened.

@@ -238,6 +238,7 @@ namespace QuaroFen
                                 templateEditor.StartInfo.Arguments = argumentsLanguage + " /X:" + argumentsXSL;
                                 templateEditor.StartInfo.WorkingDirectory = SettingsCache.GetSetting(ResourceStrings.axm(19726));
                                 templateEditor.Start();
+                                templateEditor.Dispose();
                             }
                             // The loop stops at the first item hit, whether or not the editor was
                             // started.
