@@ -21,7 +21,7 @@ internal static class ModelObjectResolver
     }
 
     /// <summary>Writes every public member of the object as XML.</summary>
-    internal static string pr<T>(T value)
+    internal static string Serialize<T>(T value)
     {
         using (StringWriter writer = new StringWriter())
         {
@@ -30,7 +30,7 @@ internal static class ModelObjectResolver
         }
     }
 
-    /// <summary>Reads back what pr wrote.</summary>
+    /// <summary>Reads back what Serialize wrote.</summary>
     internal static T Deserialize<T>(string text)
     {
         using (StringReader reader = new StringReader(text))
@@ -40,31 +40,31 @@ internal static class ModelObjectResolver
     }
 
     /// <summary>The controls of type T inside the control, at any depth.</summary>
-    internal static IEnumerable<T> pn<T>(Control parent) where T : Control
+    internal static IEnumerable<T> FindControls<T>(Control parent) where T : Control
     {
         foreach (Control child in parent.Controls)
         {
             if (child is T) yield return (T)child;
-            foreach (T inner in pn<T>(child)) yield return inner;
+            foreach (T inner in FindControls<T>(child)) yield return inner;
         }
     }
 
     /// <summary>Stores the report names, one a line, beside the settings file; with no settings file nothing is stored.</summary>
-    internal static void pq(string settingsFile, List<string> reports)
+    internal static void SaveReportList(string settingsFile, List<string> reports)
     {
         if (string.IsNullOrEmpty(settingsFile)) return;
         File.WriteAllLines(settingsFile + ReportListExtension, reports);
     }
 
     /// <summary>Reads the report names stored beside the settings file; none when there is no such file.</summary>
-    internal static void pp(string settingsFile, out List<string> reports)
+    internal static void LoadReportList(string settingsFile, out List<string> reports)
     {
         string file = settingsFile + ReportListExtension;
         reports = !string.IsNullOrEmpty(settingsFile) && File.Exists(file) ? File.ReadAllLines(file).ToList() : new List<string>();
     }
 
     /// <summary>Cuts the items into pieces of at most size items, in order.</summary>
-    internal static IEnumerable<T[]> ps<T>(T[] items, int size)
+    internal static IEnumerable<T[]> SplitIntoPieces<T>(T[] items, int size)
     {
         for (int start = 0; start < items.Length; start += size)
         {
@@ -75,7 +75,7 @@ internal static class ModelObjectResolver
     internal static class WindowHelpers
     {
         /// <summary>Opens the dialog in the middle of the screen unless a remembered place is restored after.</summary>
-        internal static void pw(Form form)
+        internal static void CenterOnScreen(Form form)
         {
             form.StartPosition = FormStartPosition.CenterScreen;
         }

@@ -79,10 +79,10 @@ public class DialogTests
             reports.SetItemChecked(0, true);
             reports.SetItemChecked(2, true);
             Control saveLoad = Run.Get<Control>(dialog, "saveLoad");
-            ComboBox settings = ModelObjectResolver.pn<ComboBox>(saveLoad).First();
+            ComboBox settings = ModelObjectResolver.FindControls<ComboBox>(saveLoad).First();
             settings.Items.Add("Mine");
             settings.SelectedIndex = 0;
-            Func<string, Button> button = text => ModelObjectResolver.pn<Button>(saveLoad).First(b => b.Text == text);
+            Func<string, Button> button = text => ModelObjectResolver.FindControls<Button>(saveLoad).First(b => b.Text == text);
 
             Run.Call(button("Save"), "OnClick", EventArgs.Empty);
             Assert.Equal(new[] { "Alpha", "Gamma" }, File.ReadAllLines(attributes + ".reports"));
@@ -144,9 +144,9 @@ public class DialogTests
             drop(output, "pnlInputDash");
             drop(output, "pnlDrawingName");
             Panel drawing = output.Controls.Cast<Panel>().Last();
-            ModelObjectResolver.pn<TextBox>(drawing).Single().Text = "ABCDEFG";
-            ModelObjectResolver.pn<ComboBox>(drawing).Single().SelectedIndex = 5;
-            Assert.Equal(5, ModelObjectResolver.pn<TextBox>(drawing).Single().MaxLength);
+            ModelObjectResolver.FindControls<TextBox>(drawing).Single().Text = "ABCDEFG";
+            ModelObjectResolver.FindControls<ComboBox>(drawing).Single().SelectedIndex = 5;
+            Assert.Equal(5, ModelObjectResolver.FindControls<TextBox>(drawing).Single().MaxLength);
             Assert.Equal("ProjectName-DrawingName_ABCDE", window.FileNameFormat);
 
             string layout = window.LayoutState;
@@ -154,12 +154,12 @@ public class DialogTests
             var restored = new ReportFileNameGeneratorWindow(dialog) { LayoutState = layout };
             Assert.Equal(layout, restored.LayoutState);
             Panel restoredDrawing = Run.Get<FlowLayoutPanel>(restored, "flpOutput").Controls.Cast<Panel>().Last();
-            Assert.Equal(5, ModelObjectResolver.pn<TextBox>(restoredDrawing).Single().MaxLength);
-            ModelObjectResolver.pn<ComboBox>(restoredDrawing).Single().SelectedIndex = 11;
-            Assert.Equal(15, ModelObjectResolver.pn<TextBox>(restoredDrawing).Single().MaxLength);
-            ModelObjectResolver.pn<TextBox>(restoredDrawing).Single().Text = "a,b;c%";
+            Assert.Equal(5, ModelObjectResolver.FindControls<TextBox>(restoredDrawing).Single().MaxLength);
+            ModelObjectResolver.FindControls<ComboBox>(restoredDrawing).Single().SelectedIndex = 11;
+            Assert.Equal(15, ModelObjectResolver.FindControls<TextBox>(restoredDrawing).Single().MaxLength);
+            ModelObjectResolver.FindControls<TextBox>(restoredDrawing).Single().Text = "a,b;c%";
             var again = new ReportFileNameGeneratorWindow(dialog) { LayoutState = restored.LayoutState };
-            Assert.Equal("a,b;c%", ModelObjectResolver.pn<TextBox>(Run.Get<FlowLayoutPanel>(again, "flpOutput")).Single().Text);
+            Assert.Equal("a,b;c%", ModelObjectResolver.FindControls<TextBox>(Run.Get<FlowLayoutPanel>(again, "flpOutput")).Single().Text);
 
             Run.Call(window, "flp_DragDrop", Run.Get<FlowLayoutPanel>(window, "flpDelimiters"),
                 new DragEventArgs(new DataObject(output.Controls[0]), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));

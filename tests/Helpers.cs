@@ -127,7 +127,7 @@ internal static class Run
         var form = (ReportGenerator)FormatterServices.GetUninitializedObject(typeof(ReportGenerator));
         typeof(PluginFormBase).GetConstructor(Type.EmptyTypes).Invoke(form, null);
         Call(form, "InitializeComponent");
-        ModelObjectResolver.WindowHelpers.pw(form);
+        ModelObjectResolver.WindowHelpers.CenterOnScreen(form);
         Call(form, "InitializeEvents");
         typeof(ReportGenerator).GetProperty("TeklaModel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new Model());
         typeof(ReportGenerator).GetProperty("Translator", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new CSLocalization(ResourceStrings.axm(19629)));

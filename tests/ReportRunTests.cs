@@ -42,7 +42,7 @@ public class ReportRunTests
     /// <summary>Hands the settings to the macro's entry point as the dialog does: through the settings file.</summary>
     private static (List<string> Messages, List<string> Host) CreateReports(ReportSettings settings)
     {
-        File.WriteAllText(ReportConstants.AssemblyDirectory, ModelObjectResolver.pr(settings));
+        File.WriteAllText(ReportConstants.AssemblyDirectory, ModelObjectResolver.Serialize(settings));
         return Run.Watch(() => MultiReportGenerator.CreateReports(new HostScript()));
     }
 

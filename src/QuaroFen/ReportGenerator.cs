@@ -123,11 +123,11 @@ namespace QuaroFen
             }
             set
             {
-                // ps receives the characters with a size of 80, and each resulting piece is
+                // SplitIntoPieces cuts the characters into pieces of MaxFieldWidth, and each piece is
                 // written in order into the next hidden box ("attributeFilename00", "01" and so
                 // on). Pieces beyond the last box that Find returns are skipped, so anything past
                 // the tenth box is not stored. A null value throws here at ToCharArray.
-                List<string> splittedString = ModelObjectResolver.ps(value.ToCharArray(), 80).Select(s => string.Join(string.Empty, s.ToArray())).ToList();
+                List<string> splittedString = ModelObjectResolver.SplitIntoPieces(value.ToCharArray(), ReportConstants.MaxFieldWidth).Select(s => string.Join(string.Empty, s.ToArray())).ToList();
                 int i = 0;
                 foreach (string s in splittedString)
                 {
@@ -286,7 +286,7 @@ namespace QuaroFen
 
             if (!settingsCheckState)
             {
-                ComboBox settingsComboBox = ModelObjectResolver.pn<ComboBox>(this.saveLoad).First();
+                ComboBox settingsComboBox = ModelObjectResolver.FindControls<ComboBox>(this.saveLoad).First();
                 // With nothing selected, "Default" is preferred, otherwise the first entry. If the
                 // combo box is empty, value stays null and the method returns an empty string.
                 if (settingsComboBox.SelectedItem == null && settingsComboBox.Items.Count > 0)
@@ -344,7 +344,7 @@ namespace QuaroFen
                 return;
             }
 
-            ModelObjectResolver.WindowHelpers.pw(this);
+            ModelObjectResolver.WindowHelpers.CenterOnScreen(this);
             InitializeEvents();
 
             this.TeklaModel = new Model();
@@ -375,7 +375,7 @@ namespace QuaroFen
         {
             string fileName = FindSelectedFile(load);
             List<string> selectedReports;
-            ModelObjectResolver.pp(fileName, out selectedReports);
+            ModelObjectResolver.LoadReportList(fileName, out selectedReports);
             for (int i = 0; i < this.reportView.Items.Count; i++)
             {
                 // Matching is exact and case-sensitive. Any entry not in the saved list is
@@ -413,7 +413,7 @@ namespace QuaroFen
 
             // The list is stored under the same file that FindSelectedFile resolves when loading,
             // which keeps save and load symmetric.
-            ModelObjectResolver.pq(FindSelectedFile(false), settings);
+            ModelObjectResolver.SaveReportList(FindSelectedFile(false), settings);
         }
 
         /// <summary>
@@ -477,7 +477,7 @@ namespace QuaroFen
             reportSettings.Display = displayOption;
 
             // The settings are written before the macro runs so that the macro can read them.
-            File.WriteAllText(ReportConstants.AssemblyDirectory, ModelObjectResolver.pr<ReportSettings>(reportSettings));
+            File.WriteAllText(ReportConstants.AssemblyDirectory, ModelObjectResolver.Serialize<ReportSettings>(reportSettings));
             // The macro text is decoded, its placeholder is replaced with the location of this
             // assembly, and the result is encoded again to base64 before it is passed to RunMacro.
             string macro = Encoding.UTF8.GetString(Convert.FromBase64String(ReportConstants.EmbeddedScriptData)).Replace(ResourceStrings.axm(16725), typeof(ReportGenerator).Assembly.Location);
