@@ -70,11 +70,11 @@ internal class OutputFileNamer
 
                     int width = 0;
 
-                    // 32767 is the sentinel for "no width": the value is neither padded nor, in
+                    // NoMaxLength is the sentinel for "no width": the value is neither padded nor, in
                     // practice, truncated.
                     if (parts[2].Equals("Default"))
                     {
-                        width = 32767;
+                        width = QuaroFen.ReportFileNameGeneratorWindow.NoMaxLength;
                     }
                     else
                     {
@@ -85,13 +85,13 @@ internal class OutputFileNamer
 
                         if (string.IsNullOrEmpty(index))
                         {
-                            width = 32767;
+                            width = QuaroFen.ReportFileNameGeneratorWindow.NoMaxLength;
                         }
                         else if
                             (string.IsNullOrEmpty
                                  (ExtractNumber(QuaroFen.ReportFileNameGeneratorWindow.IndexOptions[int.Parse(index.Trim('[', ']'))])))
                         {
-                            width = 32767;
+                            width = QuaroFen.ReportFileNameGeneratorWindow.NoMaxLength;
                         }
                         else
                         {
@@ -333,7 +333,7 @@ internal class OutputFileNamer
             }
 
             // A width of 0, or the sentinel, leaves a short value as it is.
-            if (value.Length < width && width != 32767)
+            if (value.Length < width && width != QuaroFen.ReportFileNameGeneratorWindow.NoMaxLength)
             {
                 return value + new string('_', width - value.Length);
             }

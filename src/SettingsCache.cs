@@ -9,7 +9,7 @@ using Tekla.Structures.Dialog.UIControls;
 /// </summary>
 internal static class SettingsCache
 {
-    private static SortedList<string, string> fta = new SortedList<string, string>();
+    private static SortedList<string, string> settings = new SortedList<string, string>();
 
     /// <summary>
     /// Building path and number are loaded first so that later lookups can find the model's own
@@ -28,25 +28,25 @@ internal static class SettingsCache
     internal static void LoadSetting(string advOp)
     {
         // try to get value from local dictionary
-        if (fta.ContainsKey(advOp))
+        if (settings.ContainsKey(advOp))
             return;
 
         //if we cant return it from local dictionary ->  proceed with model or user information processing
 
-        string v = string.Empty;
+        string value = string.Empty;
         try
         {
             bool isModelExist = false;
             Tekla.Structures.Dialog.UIControls.ModelAccess.ConnectToModel(out isModelExist);
             bool isModelExistAndAdvOption = false;
             if (isModelExist)
-                isModelExistAndAdvOption = TeklaStructuresSettings.GetAdvancedOption(advOp, ref v);
+                isModelExistAndAdvOption = TeklaStructuresSettings.GetAdvancedOption(advOp, ref value);
 
             // Fallbacks run only when no model is connected or the option is not defined there.
             if (!isModelExist || !isModelExistAndAdvOption)
             {
                 // use Environmental Variable as next preferential source of advOption
-                v = Environment.GetEnvironmentVariable(advOp);
+                value = Environment.GetEnvironmentVariable(advOp);
 
                 // use XS_User_Variable file as next preferential source of advOption
                 if (System.IO.File.Exists("XS_User_Variables.txt"))
@@ -61,7 +61,7 @@ internal static class SettingsCache
                         {
                             // Takes everything after the first '='; a line without '=' yields the
                             // whole line.
-                            v = line.Substring(line.IndexOf("=") + 1);
+                            value = line.Substring(line.IndexOf("=") + 1);
                             break;
                         }
                         line = reader.ReadLine();
@@ -70,11 +70,11 @@ internal static class SettingsCache
                 }
 
                 // use model's XS_User_Variable file as next preferential source of advOption
-                if (fta.ContainsKey("XS_BUILDING_PATH") && fta.ContainsKey("XS_BUILDING_NUMBER"))
+                if (settings.ContainsKey("XS_BUILDING_PATH") && settings.ContainsKey("XS_BUILDING_NUMBER"))
                 {
                     // For example a path of C:\B and number 12 gives
                     // C:\B\Model\12_XS_User_Variables.txt.
-                    string modelFilePath = fta["XS_BUILDING_PATH"] + @"\Model\" + fta["XS_BUILDING_NUMBER"] + @"_XS_User_Variables.txt";
+                    string modelFilePath = settings["XS_BUILDING_PATH"] + @"\Model\" + settings["XS_BUILDING_NUMBER"] + @"_XS_User_Variables.txt";
                     if (System.IO.File.Exists(modelFilePath))
                     {
                         System.IO.StreamReader reader = System.IO.File.OpenText(modelFilePath);
@@ -83,7 +83,7 @@ internal static class SettingsCache
                         {
                             if (line.Split('=')[0].TrimEnd() == advOp)
                             {
-                                v = line.Substring(line.IndexOf("=") + 1);
+                                value = line.Substring(line.IndexOf("=") + 1);
                                 break;
                             }
                             line = reader.ReadLine();
@@ -94,16 +94,16 @@ internal static class SettingsCache
             }
 
             //if all options do not return the value 
-            if (v == null)
-                v = "";
+            if (value == null)
+                value = "";
             // Add would throw on a duplicate key, but the check at entry prevents that here.
-            fta.Add(advOp, v);
+            settings.Add(advOp, value);
         }
         catch (Exception e)
         {
             System.Windows.Forms.MessageBox.Show(e.Message + "\r" + e.StackTrace);
             // On any failure the name is cached as empty so it is not retried.
-            fta.Add(advOp, "");
+            settings.Add(advOp, "");
         }
         return;
     }
@@ -113,9 +113,9 @@ internal static class SettingsCache
     /// </summary>
     internal static string GetSetting(string advOp)
     {
-        if (fta.ContainsKey(advOp))
+        if (settings.ContainsKey(advOp))
         {
-            return fta[advOp];
+            return settings[advOp];
         }
         else
         {
@@ -128,7 +128,7 @@ internal static class SettingsCache
     /// </summary>
     internal static string ReadSetting(string advOp)
     {
-        if (!fta.ContainsKey(advOp))
+        if (!settings.ContainsKey(advOp))
             LoadSetting(advOp);
         return GetSetting(advOp);
     }

@@ -94,7 +94,7 @@ internal static class Run
     /// <summary>Empties the process-wide settings cache, so that the next read goes to the sources again.</summary>
     public static SortedList<string, string> ForgetSettings()
     {
-        var cache = (SortedList<string, string>)typeof(SettingsCache).GetField("fta", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        var cache = (SortedList<string, string>)typeof(SettingsCache).GetField("settings", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         cache.Clear();
         return cache;
     }
