@@ -58,11 +58,11 @@ public class DialogTests
             reports.Items.AddRange(new object[] { "Alpha", "Beta", "Gamma" });
             reports.SetItemChecked(1, true);
 
-            Assert.Empty(Run.Watch(() => Run.Call(dialog, "BrowseAll_Click", null, EventArgs.Empty)).Messages);
+            Assert.Empty(Run.Watch(() => Run.Call(dialog, "SelectAll_Click", null, EventArgs.Empty)).Messages);
             Assert.Equal(3, reports.CheckedItems.Count);
             Assert.Empty(Run.Watch(() => Run.Call(dialog, "ClearAll_Click", null, EventArgs.Empty)).Messages);
             Assert.Empty(reports.CheckedItems);
-            Run.Call(dialog, "CancelCatalogEditButton_Click", null, EventArgs.Empty);
+            Run.Call(dialog, "CancelButton_Click", null, EventArgs.Empty);
             Assert.True(dialog.IsDisposed);
         }
     }
@@ -100,7 +100,7 @@ public class DialogTests
         {
             ReportGenerator dialog = Run.Dialog();
             ComboBox objects = Run.Get<ComboBox>(dialog, "reportObjectsOption");
-            ComboBox display = Run.Get<ComboBox>(dialog, "dropdownExtension");
+            ComboBox display = Run.Get<ComboBox>(dialog, "optionDisplayMode");
             Func<string, RadioButton> radio = name => Run.Get<RadioButton>(dialog, name);
 
             radio("reportObjectsSelected").Checked = true;

@@ -66,7 +66,7 @@ public class ReportRunTests
             Run.Get<CheckBox>(dialog, "reportNamingPrefix").Checked = true;
             Run.Get<TextBox>(dialog, "reportNamingPrefixText").Text = "T_";
 
-            var run = Run.Watch(() => Run.Call(dialog, "EditCatalogButton_Click", null, EventArgs.Empty));
+            var run = Run.Watch(() => Run.Call(dialog, "OkButton_Click", null, EventArgs.Empty));
 
             Assert.Empty(run.Messages);
             Assert.Equal("host: RunMacro Tekla.Technology.Akit.UserScript.Script", run.Host[0]);

@@ -59,7 +59,7 @@ namespace QuaroFen
         private RadioButton optionDisplayNever;
         private ToolTip toolTip;
         private ContextMenu contextMenu1;
-        private MenuItem ContextMenuMeasureDescription;
+        private MenuItem openTemplateMenuItem;
         private TextBox reportNamingPosfixText;
         private TextBox reportNamingPrefixText;
         private CheckBox reportNamingPosfix;
@@ -80,7 +80,7 @@ namespace QuaroFen
         private TextBox fileNameBox9;
         private ComboBox reportObjectsOption;
         private RadioButton reportObjectsAll;
-        private ComboBox dropdownExtension;
+        private ComboBox optionDisplayMode;
 
         #endregion
 
@@ -206,11 +206,11 @@ namespace QuaroFen
         }
 
         /// <summary>
-        /// Handles the Click event of the ContextMenuMeasureDescription control. Finds out what item in the checklist the user clicked on and opens the template editor with the corresponding file.
+        /// Handles the Click event of the openTemplateMenuItem menu item. Finds out what item in the checklist the user clicked on and opens the template editor with the corresponding file.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void ContextMenuMeasureDescription_Click(object sender, EventArgs e)
+        private void OpenTemplateMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -228,7 +228,7 @@ namespace QuaroFen
                             // The editor starts only if the template file exists and the user
                             // confirms the dialog. ActiveSettings has its %PATH% placeholder
                             // replaced by the template path.
-                            if (templateFile.Exists && MessageBox.Show(ReportConstants.ActiveSettings.Replace("%PATH%", templateFile.FullName), ContextMenuMeasureDescription.Text, MessageBoxButtons.OKCancel) == DialogResult.OK)
+                            if (templateFile.Exists && MessageBox.Show(ReportConstants.ActiveSettings.Replace("%PATH%", templateFile.FullName), openTemplateMenuItem.Text, MessageBoxButtons.OKCancel) == DialogResult.OK)
                             {
                                 string argumentsLanguage = ResourceStrings.axm(16748) + base.Localization.Language + "\"";
                                 string argumentsXSL = ResourceStrings.axm(16747) + SettingsCache.GetSetting(ResourceStrings.axm(19566)) + ResourceStrings.axm(16752) + templateFile.FullName + "\"";
@@ -320,14 +320,14 @@ namespace QuaroFen
             this.reportObjectsAll.CheckedChanged += new EventHandler(ReportObjectsAll_CheckedChanged);
             this.reportObjectsSelected.CheckedChanged += new EventHandler(ReportObjectsSelected_CheckedChanged);
             this.reportObjectsOption.SelectedIndexChanged += new EventHandler(ReportObjectsOption_SelectedIndexChanged);
-            // The same applies here: dropdownExtension gets its starting index before its
+            // The same applies here: optionDisplayMode gets its starting index before its
             // SelectedIndexChanged handler is connected.
-            this.dropdownExtension.SelectedIndex = 0;
+            this.optionDisplayMode.SelectedIndex = 0;
             // Display after finish
             this.optionDisplayDefault.CheckedChanged += new EventHandler(OptionDisplayDefault_CheckedChanged);
             this.optionDisplayCustom.CheckedChanged += new EventHandler(OptionDisplayCustom_CheckedChanged);
             this.optionDisplayNever.CheckedChanged += new EventHandler(OptionDisplayNever_CheckedChanged);
-            this.dropdownExtension.SelectedIndexChanged += new EventHandler(DropdownExtension_SelectedIndexChanged);
+            this.optionDisplayMode.SelectedIndexChanged += new EventHandler(OptionDisplayMode_SelectedIndexChanged);
         }
 
         /// <summary>
@@ -417,11 +417,11 @@ namespace QuaroFen
         }
 
         /// <summary>
-        /// Handles the Click event of the CancelCatalogEditButton control. Closes the form.
+        /// Handles the Click event of the cancel button. Closes the form.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void CancelCatalogEditButton_Click(object sender, EventArgs e)
+        private void CancelButton_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -444,11 +444,11 @@ namespace QuaroFen
         }
 
         /// <summary>
-        /// Handles the Click event of the EditCatalogButton control. Saves the settings and runs the macro.
+        /// Handles the Click event of the OK button. Saves the settings and runs the macro.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void EditCatalogButton_Click(object sender, EventArgs e)
+        private void OkButton_Click(object sender, EventArgs e)
         {
             ReportSettings reportSettings = new ReportSettings();
             reportSettings.AdvancedPath = LongDescription;
@@ -493,22 +493,22 @@ namespace QuaroFen
         {
             try
             {
-                string character = SettingsCache.GetSetting(ResourceStrings.axm(19935));
+                string macrosFolder = SettingsCache.GetSetting(ResourceStrings.axm(19935));
                 // The folder is created if it is missing, so Explorer always has a directory to
                 // open.
-                if (!Directory.Exists(character))
+                if (!Directory.Exists(macrosFolder))
                 {
                     // create folder
-                    Directory.CreateDirectory(character);
+                    Directory.CreateDirectory(macrosFolder);
                 }
-                DirectoryInfo macroDir = new DirectoryInfo(character);
+                DirectoryInfo macroDir = new DirectoryInfo(macrosFolder);
 
-                Process templateEditor = new Process();
-                templateEditor.EnableRaisingEvents = false;
-                templateEditor.StartInfo.FileName = "explorer";
-                templateEditor.StartInfo.Arguments = "\"" + macroDir.FullName + "\"";
+                Process explorer = new Process();
+                explorer.EnableRaisingEvents = false;
+                explorer.StartInfo.FileName = "explorer";
+                explorer.StartInfo.Arguments = "\"" + macroDir.FullName + "\"";
 
-                templateEditor.Start();
+                explorer.Start();
             }
             catch (Exception er)
             {
@@ -517,11 +517,11 @@ namespace QuaroFen
         }
 
         /// <summary>
-        /// CheckAll event handler.
+        /// Checks all reports.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void BrowseAll_Click(object sender, EventArgs e)
+        private void SelectAll_Click(object sender, EventArgs e)
         {
             try
             {
@@ -541,7 +541,7 @@ namespace QuaroFen
         {
             this.toolTip.SetToolTip(this.reportView, this.Translator.GetText("CROSSREF=GuiReportNamesDescription"));
             this.toolTip.SetToolTip(this.reportOverwrite, this.Translator.GetText("CROSSREF=GuiReportOverwriteDescription"));
-            this.ContextMenuMeasureDescription.Text = this.Translator.GetText("CROSSREF=GuiReportsGeneratorOpenFilesTextForm");
+            this.openTemplateMenuItem.Text = this.Translator.GetText("CROSSREF=GuiReportsGeneratorOpenFilesTextForm");
             // ActiveSettings is replaced with its translated text. Its %PATH% placeholder is
             // filled in later, when a template is opened.
             ReportConstants.ActiveSettings = this.Translator.GetText(ReportConstants.ActiveSettings);
@@ -588,7 +588,7 @@ namespace QuaroFen
             this.selectAllButton = new Button();
             this.reportView = new CheckedListBox();
             this.contextMenu1 = new ContextMenu();
-            this.ContextMenuMeasureDescription = new MenuItem();
+            this.openTemplateMenuItem = new MenuItem();
             this.titlesGroupBox = new GroupBox();
             this.title3Label = new Label();
             this.title2Label = new Label();
@@ -609,7 +609,7 @@ namespace QuaroFen
             this.optionDisplayNever = new RadioButton();
             this.optionDisplayCustom = new RadioButton();
             this.optionDisplayDefault = new RadioButton();
-            this.dropdownExtension = new ComboBox();
+            this.optionDisplayMode = new ComboBox();
             this.objectsGroupBox = new GroupBox();
             this.reportObjectsSelected = new RadioButton();
             this.reportObjectsAll = new RadioButton();
@@ -735,7 +735,7 @@ namespace QuaroFen
             this.selectAllButton.Size = new Size(112, 25);
             this.selectAllButton.TabIndex = 14;
             this.selectAllButton.Text = ResourceStrings.axm(17173);
-            this.selectAllButton.Click += new EventHandler(this.BrowseAll_Click);
+            this.selectAllButton.Click += new EventHandler(this.SelectAll_Click);
             // 
             // reportView
             // 
@@ -753,14 +753,14 @@ namespace QuaroFen
             // 
             // contextMenu1
             // 
-            this.contextMenu1.MenuItems.AddRange(new MenuItem[] { this.ContextMenuMeasureDescription });
+            this.contextMenu1.MenuItems.AddRange(new MenuItem[] { this.openTemplateMenuItem });
             this.contextMenu1.Popup += new EventHandler(this.ContextMenu1_Popup);
             // 
-            // ContextMenuMeasureDescription
+            // openTemplateMenuItem
             // 
-            this.ContextMenuMeasureDescription.Index = 0;
-            this.ContextMenuMeasureDescription.Text = "CROSSREF=GuiReportsGeneratorOpenFilesTextForm";
-            this.ContextMenuMeasureDescription.Click += new EventHandler(this.ContextMenuMeasureDescription_Click);
+            this.openTemplateMenuItem.Index = 0;
+            this.openTemplateMenuItem.Text = "CROSSREF=GuiReportsGeneratorOpenFilesTextForm";
+            this.openTemplateMenuItem.Click += new EventHandler(this.OpenTemplateMenuItem_Click);
             // 
             // titlesGroupBox
             // 
@@ -990,7 +990,7 @@ namespace QuaroFen
             this.displayGroupBox.Controls.Add(this.optionDisplayNever);
             this.displayGroupBox.Controls.Add(this.optionDisplayCustom);
             this.displayGroupBox.Controls.Add(this.optionDisplayDefault);
-            this.displayGroupBox.Controls.Add(this.dropdownExtension);
+            this.displayGroupBox.Controls.Add(this.optionDisplayMode);
             this.displayGroupBox.FlatStyle = FlatStyle.System;
             this.displayGroupBox.Location = new Point(377, 94);
             this.displayGroupBox.Name = ResourceStrings.axm(23727);
@@ -1040,19 +1040,19 @@ namespace QuaroFen
             this.optionDisplayDefault.TabStop = true;
             this.optionDisplayDefault.Text = ResourceStrings.axm(23623);
             // 
-            // dropdownExtension
+            // optionDisplayMode
             // 
-            this.structuresExtender.SetAttributeName(this.dropdownExtension, ResourceStrings.axm(23641));
-            this.structuresExtender.SetAttributeTypeName(this.dropdownExtension, ResourceStrings.axm(23663));
-            this.structuresExtender.SetBindPropertyName(this.dropdownExtension, ResourceStrings.axm(23671));
-            this.dropdownExtension.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.dropdownExtension.FormattingEnabled = true;
-            this.dropdownExtension.Items.AddRange(new object[] { "1.2.2", ResourceStrings.axm(16502), ResourceStrings.axm(16496) });
-            this.dropdownExtension.Location = new Point(275, 16);
-            this.dropdownExtension.Name = ResourceStrings.axm(24453);
-            this.dropdownExtension.Size = new Size(57, 21);
-            this.dropdownExtension.TabIndex = 3;
-            this.dropdownExtension.TabStop = false;
+            this.structuresExtender.SetAttributeName(this.optionDisplayMode, ResourceStrings.axm(23641));
+            this.structuresExtender.SetAttributeTypeName(this.optionDisplayMode, ResourceStrings.axm(23663));
+            this.structuresExtender.SetBindPropertyName(this.optionDisplayMode, ResourceStrings.axm(23671));
+            this.optionDisplayMode.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.optionDisplayMode.FormattingEnabled = true;
+            this.optionDisplayMode.Items.AddRange(new object[] { "1.2.2", ResourceStrings.axm(16502), ResourceStrings.axm(16496) });
+            this.optionDisplayMode.Location = new Point(275, 16);
+            this.optionDisplayMode.Name = ResourceStrings.axm(24453);
+            this.optionDisplayMode.Size = new Size(57, 21);
+            this.optionDisplayMode.TabIndex = 3;
+            this.optionDisplayMode.TabStop = false;
             // 
             // objectsGroupBox
             // 
@@ -1141,7 +1141,7 @@ namespace QuaroFen
             this.cancelButton.Size = new Size(79, 25);
             this.cancelButton.TabIndex = 8;
             this.cancelButton.Text = ResourceStrings.axm(19319);
-            this.cancelButton.Click += new EventHandler(this.CancelCatalogEditButton_Click);
+            this.cancelButton.Click += new EventHandler(this.CancelButton_Click);
             // 
             // okButton
             // 
@@ -1157,7 +1157,7 @@ namespace QuaroFen
             this.okButton.Size = new Size(80, 25);
             this.okButton.TabIndex = 7;
             this.okButton.Text = ResourceStrings.axm(24200);
-            this.okButton.Click += new EventHandler(this.EditCatalogButton_Click);
+            this.okButton.Click += new EventHandler(this.OkButton_Click);
             // 
             // openMacrosFolderButton
             // 
@@ -1423,9 +1423,9 @@ namespace QuaroFen
         /// The signature matches the indexed Where overload. The item text is ignored and only the
         /// position is used.
         /// </summary>
-        private bool ReportView_GetItemChecked(string x, int y)
+        private bool ReportView_GetItemChecked(string item, int index)
         {
-            return this.reportView.GetItemChecked(y);
+            return this.reportView.GetItemChecked(index);
         }
 
         /// <summary>
@@ -1455,27 +1455,27 @@ namespace QuaroFen
         }
 
         /// <summary>
-        /// Index 0, 1 and 2 of dropdownExtension correspond to default viewer, custom viewer and
+        /// Index 0, 1 and 2 of optionDisplayMode correspond to default viewer, custom viewer and
         /// never. Loaded values are mapped back by the switch below.
         /// </summary>
         private void OptionDisplayDefault_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.optionDisplayDefault.Checked) SetAttributeValue(this.dropdownExtension, 0);
+            if (this.optionDisplayDefault.Checked) SetAttributeValue(this.optionDisplayMode, 0);
         }
 
         private void OptionDisplayCustom_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.optionDisplayCustom.Checked) SetAttributeValue(this.dropdownExtension, 1);
+            if (this.optionDisplayCustom.Checked) SetAttributeValue(this.optionDisplayMode, 1);
         }
 
         private void OptionDisplayNever_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.optionDisplayNever.Checked) SetAttributeValue(this.dropdownExtension, 2);
+            if (this.optionDisplayNever.Checked) SetAttributeValue(this.optionDisplayMode, 2);
         }
 
-        private void DropdownExtension_SelectedIndexChanged(object sender, EventArgs e)
+        private void OptionDisplayMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            switch (this.dropdownExtension.SelectedIndex)
+            switch (this.optionDisplayMode.SelectedIndex)
             {
                 case 0:
                     this.optionDisplayDefault.Checked = true;
