@@ -17,14 +17,14 @@ class ReportExporter
         bool result = true;
         try
         {
-            string text = ResourceStrings.axm(22840);
+            string extension = ResourceStrings.axm(22840);
             // A dot at index 0 does not count as an extension separator, so a name like ".x" is
             // treated as having no extension.
-            int num = fileName.LastIndexOf('.');
-            if (num > 0)
+            int dotIndex = fileName.LastIndexOf('.');
+            if (dotIndex > 0)
             {
-                text = fileName.Substring(num, fileName.Length - num);
-                fileName = fileName.Substring(0, num);
+                extension = fileName.Substring(dotIndex, fileName.Length - dotIndex);
+                fileName = fileName.Substring(0, dotIndex);
             }
             if (MultiReportGenerator.Settings.AppdendDate)
             {
@@ -34,7 +34,7 @@ class ReportExporter
                     DateTime.Today.Date.ToShortDateString().Replace(ResourceStrings.axm(18785), string.Empty)
                     );
             }
-            fileName += text;
+            fileName += extension;
         }
         catch
         {
@@ -75,16 +75,16 @@ class ReportExporter
             // The template is chosen with the original outputFile and not the dated name.
             MultiReportGenerator.ScriptInterface.ListSelect(ResourceStrings.axm(19690), ResourceStrings.axm(22853), new string[] { outputFile });
 
-            string LoadFileDir = SettingsCache.GetSetting(ResourceStrings.axm(19935)) + ResourceStrings.axm(19744);
+            string workPath = SettingsCache.GetSetting(ResourceStrings.axm(19935)) + ResourceStrings.axm(19744);
             if (MultiReportGenerator.Settings.ReportObjects == ReportSettings.ReportObjectSelection.Selected)
             {
                 if (MultiReportGenerator.Settings.ReportSubdivision == ReportSettings.ReportSubdivideMode.ByPhase)
                 {
-                    fileName = ExportByPhase(prefixText, posfixText, fileName, LoadFileDir, objects, startPhase, count);
+                    fileName = ExportByPhase(prefixText, posfixText, fileName, workPath, objects, startPhase, count);
                 }
                 else if (MultiReportGenerator.Settings.ReportSubdivision == ReportSettings.ReportSubdivideMode.ByAssembly)
                 {
-                    fileName = ExportByAssembly(prefixText, posfixText, fileName, LoadFileDir, objects, count);
+                    fileName = ExportByAssembly(prefixText, posfixText, fileName, workPath, objects, count);
                 }
                 else
                 {
@@ -98,11 +98,11 @@ class ReportExporter
             }
             else if (MultiReportGenerator.Settings.ReportSubdivision == ReportSettings.ReportSubdivideMode.ByPhase)
             {
-                fileName = ExportByPhase(prefixText, posfixText, fileName, LoadFileDir, objects, startPhase, count);
+                fileName = ExportByPhase(prefixText, posfixText, fileName, workPath, objects, startPhase, count);
             }
             else if (MultiReportGenerator.Settings.ReportSubdivision == ReportSettings.ReportSubdivideMode.ByAssembly)
             {
-                fileName = ExportByAssembly(prefixText, posfixText, fileName, LoadFileDir, objects, count);
+                fileName = ExportByAssembly(prefixText, posfixText, fileName, workPath, objects, count);
             }
             else
             {
@@ -138,19 +138,18 @@ class ReportExporter
                 else
                 {
                     int index = 1;
-                    int num = fileName.LastIndexOf('.');
+                    int dotIndex = fileName.LastIndexOf('.');
                     // This needs a dot in the name; without one, Substring(0, -1) throws and the
                     // name is left as it was.
-                    string text = fileName.Substring(0, num);
-                    string text2 = fileName.Substring(num, fileName.Length - num);
+                    string stem = fileName.Substring(0, dotIndex);
+                    string extension = fileName.Substring(dotIndex, fileName.Length - dotIndex);
                     // The number is always built from the original stem, so suffixes never stack,
                     // as in a_1 then a_2, never a_1_2.
-                    fileName = text + '_' + index.ToString(ResourceStrings.axm(19772)) + text2;
+                    fileName = stem + '_' + index.ToString(ResourceStrings.axm(19772)) + extension;
                     while (File.Exists(modelPath + fileName))
                     {
                         index++;
-                        num = fileName.LastIndexOf('.');
-                        fileName = text + '_' + index.ToString(ResourceStrings.axm(19772)) + text2;
+                        fileName = stem + '_' + index.ToString(ResourceStrings.axm(19772)) + extension;
                     }
                 }
             }
@@ -172,8 +171,8 @@ class ReportExporter
 
         if (!string.IsNullOrWhiteSpace(MultiReportGenerator.Settings.AdvancedPath))
         {
-            OutputFileNamer gen = new OutputFileNamer(modelObject, MultiReportGenerator.Settings.AdvancedPath, count + 1, Path.GetFileNameWithoutExtension(tempFile));
-            string generatedName = gen.BuildFileName();
+            OutputFileNamer namer = new OutputFileNamer(modelObject, MultiReportGenerator.Settings.AdvancedPath, count + 1, Path.GetFileNameWithoutExtension(tempFile));
+            string generatedName = namer.BuildFileName();
             if (!string.IsNullOrWhiteSpace(generatedName))
             {
                 fileName = generatedName + Path.GetExtension(tempFile);
@@ -196,8 +195,8 @@ class ReportExporter
         {
             // The postfix goes before the last dot, as in "a.xsr" becoming "a_P.xsr". If there is
             // no dot, Insert(-1) throws.
-            int length = fileName.LastIndexOf('.');
-            fileName = fileName.Insert(length, posfix);
+            int dotIndex = fileName.LastIndexOf('.');
+            fileName = fileName.Insert(dotIndex, posfix);
         }
 
         if (fileName.Contains(ResourceStrings.axm(22660)))
@@ -205,20 +204,20 @@ class ReportExporter
             // Splitting on '%' and matching whole pieces replaces a token that stands between two
             // '%' signs. With no phase, the token is removed, and every '%' is dropped from the
             // name either way.
-            string[] array = fileName.Split(new char[]
+            string[] pieces = fileName.Split(new char[]
                 {
                 '%'
                 });
             fileName = string.Empty;
-            int num = 0;
-            while (num < array.Length)
+            int index = 0;
+            while (index < pieces.Length)
             {
-                if (array[num] == ResourceStrings.axm(22665))
+                if (pieces[index] == ResourceStrings.axm(22665))
                 {
-                    array[num] = phase == null ? string.Empty : phase.PhaseName;
+                    pieces[index] = phase == null ? string.Empty : phase.PhaseName;
                 }
-                fileName += array[num];
-                num++;
+                fileName += pieces[index];
+                index++;
             }
         }
         return fileName;
@@ -226,14 +225,13 @@ class ReportExporter
 
     private static string ExportByAssembly(string prefix, string posfix, string tempFile, string workPath, ArrayList objects, int count)
     {
-        ModelObjectSelector mos = new ModelObjectSelector();
+        ModelObjectSelector selector = new ModelObjectSelector();
 
-        int max = objects.Count;
-        if (max > 0)
+        if (objects.Count > 0)
         {
             string fn = BuildOutputFileName(prefix, posfix, tempFile, (objects[0] as ModelObject), count);
             // Selecting the objects in the model makes the report use them.
-            mos.Select(objects);
+            selector.Select(objects);
             MakeUniqueFileName(ref fn);
             MultiReportGenerator.ScriptInterface.ValueChange(ResourceStrings.axm(19690), ResourceStrings.axm(22868), workPath + fn);
             MultiReportGenerator.ScriptInterface.PushButton(ResourceStrings.axm(22875), ResourceStrings.axm(19690));
@@ -244,10 +242,9 @@ class ReportExporter
 
     private static string ExportByPhase(string prefix, string posfix, string tempFile, string workPath, ArrayList objects, Phase startPhase, int count)
     {
-        ModelObjectSelector mos = new ModelObjectSelector();
+        ModelObjectSelector selector = new ModelObjectSelector();
 
-        int max = objects.Count;
-        if (max > 0)
+        if (objects.Count > 0)
         {
             string fn = BuildOutputFileName(prefix, posfix, tempFile, (objects[0] as ModelObject), count, startPhase);
             // The path is relative to the report folder, so the uniqueness check and the output
@@ -261,7 +258,7 @@ class ReportExporter
                 Directory.CreateDirectory(workPath + startPhase.PhaseName);
             }
 
-            mos.Select(objects);
+            selector.Select(objects);
             MakeUniqueFileName(ref fullPath);
             MultiReportGenerator.ScriptInterface.ValueChange(ResourceStrings.axm(19690), ResourceStrings.axm(22868), workPath + fullPath);
             MultiReportGenerator.ScriptInterface.PushButton(ResourceStrings.axm(22875), ResourceStrings.axm(19690));
