@@ -49,8 +49,7 @@ namespace QuaroFen
         /// </summary>
         private static bool cc_RenameAppSettingsValuesForDemo(ref List<String> valueList)
         {
-            List<String> tempList = valueList;
-            if (tempList != null)
+            if (valueList != null)
             {
                 for (int i = 0; i < valueList.Count; i++)
                 {
@@ -112,22 +111,22 @@ namespace QuaroFen
                         // dropped. This means loose bolts or welds without an assembly never
                         // appear in an assembly report.
                         var assemblyCollection = ((Settings.ReportObjects == ReportSettings.ReportObjectSelection.Selected) ? SelectedModelObjectsList : AllObjectsList)
-                            .GroupBy(mologc => cc_AssemblyID(mologc))
+                            .GroupBy(modelObject => cc_AssemblyID(modelObject))
                             .Where(l => l.Key != -1).ToList();
 
                         // The counter is shared across all assemblies, so every report in the run
                         // gets its own index. For example, 3 assemblies × 2 reports give indexes 0
                         // through 5.
                         int count = 0;
-                        foreach (var collect in assemblyCollection)
+                        foreach (var assemblyGroup in assemblyCollection)
                         {
                             // OrderByDescending on a bool puts true first. Parts and assemblies
                             // come before welds, bolts and rebars. Because LINQ ordering is
                             // stable, the original order is kept inside each group.
-                            List<ModelObject> conpenM = collect.OrderByDescending(m => m is Part || m is Assembly).ToList();
-                            if (conpenM.Any())
+                            List<ModelObject> assemblyObjects = assemblyGroup.OrderByDescending(m => m is Part || m is Assembly).ToList();
+                            if (assemblyObjects.Any())
                             {
-                                var subAssemRep = cc_StartSubAssemblyReport(conpenM, otherValue, ref count);
+                                var subAssemRep = cc_StartSubAssemblyReport(assemblyObjects, otherValue, ref count);
                                 // One successful assembly keeps the overall result true, even if
                                 // later groups produce nothing.
                                 isReportGenerated = subAssemRep || isReportGenerated;
@@ -186,13 +185,13 @@ namespace QuaroFen
             ArrayList reportObjects = new ArrayList(AllObjectsList);
             bool isReportGenerated = false;
 
-            foreach (var val in Settings.SelectedReports)
+            foreach (var report in Settings.SelectedReports)
             {
-                cc_CheckForDemoAppSettings(val.ToLower());
+                cc_CheckForDemoAppSettings(report.ToLower());
 
                 // The object order set by the caller is passed on unchanged. count is the running
                 // report index, and null means no phase.
-                var description = ReportExporter.CreateReport(val, reportObjects, null, count);
+                var description = ReportExporter.CreateReport(report, reportObjects, null, count);
 
                 isReportGenerated = true;
 
@@ -201,7 +200,7 @@ namespace QuaroFen
                     // A report name such as "a.b.vbs" splits into ["a","b","vbs"]. Only index 1 is
                     // compared, so only a name with exactly one dot before "vbs", like "x.vbs",
                     // takes the script branch.
-                    List<string> collectionNames = val.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    List<string> collectionNames = report.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                     try
                     {
@@ -261,37 +260,37 @@ namespace QuaroFen
             int count = 0;
 
             bool isReportGenerated = false;
-            foreach (Phase val in PhasesList)
+            foreach (Phase phase in PhasesList)
             {
                 ArrayList modelObjectsList = new ArrayList();
                 if (Settings.ReportObjects == ReportSettings.ReportObjectSelection.Selected)
                 {
-                    modelObjectsList = cc_GetModelObjectsByPhase(SelectedModelObject, val);
+                    modelObjectsList = cc_GetModelObjectsByPhase(SelectedModelObject, phase);
                 }
                 else
                 {
-                    modelObjectsList = cc_GetModelObjectsByPhase(AllObjectsList, val);
+                    modelObjectsList = cc_GetModelObjectsByPhase(AllObjectsList, phase);
                 }
 
                 // Phases with no matching objects create no report and do not advance the counter.
                 if (modelObjectsList.Count > 0)
                 {
-                    foreach (string str in Settings.SelectedReports)
+                    foreach (string report in Settings.SelectedReports)
                     {
-                        cc_CheckForDemoAppSettings(str.ToLower());
+                        cc_CheckForDemoAppSettings(report.ToLower());
                         // Parts and assemblies are moved to the front for each report, as in the
                         // assembly mode.
-                        var conObjM = modelObjectsList.Cast<ModelObject>().OrderByDescending(mod => mod is Part || mod is Assembly).ToList();
+                        var orderedObjects = modelObjectsList.Cast<ModelObject>().OrderByDescending(mod => mod is Part || mod is Assembly).ToList();
 
                         // The phase itself is passed, so the export can mark which phase the
                         // report belongs to.
-                        var description = ReportExporter.CreateReport(str, new ArrayList(conObjM), val, count);
+                        var description = ReportExporter.CreateReport(report, new ArrayList(orderedObjects), phase, count);
 
                         isReportGenerated = true;
 
                         if (otherName == "AssociatedReadingApplication")
                         {
-                            List<string> collectionNames = str.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                            List<string> collectionNames = report.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                             if (collectionNames.Count > 1)
                             {
@@ -343,19 +342,19 @@ namespace QuaroFen
 
             if (modelObjectsList.Count > 0)
             {
-                foreach (string val in Settings.SelectedReports)
+                foreach (string report in Settings.SelectedReports)
                 {
-                    cc_CheckForDemoAppSettings(val.ToLower());
-                    var conObjM = modelObjectsList.Cast<ModelObject>().OrderByDescending(mod => mod is Part || mod is Assembly).ToList();
+                    cc_CheckForDemoAppSettings(report.ToLower());
+                    var orderedObjects = modelObjectsList.Cast<ModelObject>().OrderByDescending(mod => mod is Part || mod is Assembly).ToList();
 
 
-                    var description = ReportExporter.CreateReport(val, new ArrayList(conObjM), null, count);
+                    var description = ReportExporter.CreateReport(report, new ArrayList(orderedObjects), null, count);
 
                     isReportGenerated = true;
 
                     if (otherName == "AssociatedReadingApplication")
                     {
-                        List<string> collectionNames = val.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                        List<string> collectionNames = report.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                         try
                         {
