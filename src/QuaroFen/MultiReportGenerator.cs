@@ -64,7 +64,7 @@ namespace QuaroFen
         {
             try
             {
-                ScriptInterface.PushButton("Button", DatabaseConstants.IsInTeklaStructuresKey);
+                ScriptInterface.PushButton("Button", DatabaseConstants.ReportDialog);
             }
             catch (Exception exc)
             {
@@ -624,14 +624,14 @@ namespace QuaroFen
                 // The dialog is driven by script calls in order: open it, switch to the display
                 // tab and set both boxes, then switch tabs and set the three titles. A value
                 // change only reaches the controls on the tab that is currently active.
-                ScriptInterface.Callback(DatabaseConstants.IsInTeklaStructuresKey, string.Empty, string.Empty);
-                ScriptInterface.TabChange(DatabaseConstants.IsInTeklaStructuresKey, DatabaseConstants.TabContainer, DatabaseConstants.DisplayTab);
-                ScriptInterface.ValueChange(DatabaseConstants.IsInTeklaStructuresKey, DatabaseConstants.DisplayBox, changedValue);
-                ScriptInterface.ValueChange(DatabaseConstants.IsInTeklaStructuresKey, DatabaseConstants.OtherDisplayBox, other);
-                ScriptInterface.TabChange(DatabaseConstants.IsInTeklaStructuresKey, DatabaseConstants.TabContainer, DatabaseConstants.RichtModelObjects);
-                ScriptInterface.ValueChange(DatabaseConstants.IsInTeklaStructuresKey, DatabaseConstants.ReportName1, Settings.Title1);
-                ScriptInterface.ValueChange(DatabaseConstants.IsInTeklaStructuresKey, DatabaseConstants.ReportName2, Settings.Title2);
-                ScriptInterface.ValueChange(DatabaseConstants.IsInTeklaStructuresKey, DatabaseConstants.ReportName3, Settings.Title3);
+                ScriptInterface.Callback(DatabaseConstants.ReportDialog, string.Empty, string.Empty);
+                ScriptInterface.TabChange(DatabaseConstants.ReportDialog, DatabaseConstants.TabContainer, DatabaseConstants.DisplayTab);
+                ScriptInterface.ValueChange(DatabaseConstants.ReportDialog, DatabaseConstants.DisplayBox, changedValue);
+                ScriptInterface.ValueChange(DatabaseConstants.ReportDialog, DatabaseConstants.OtherDisplayBox, other);
+                ScriptInterface.TabChange(DatabaseConstants.ReportDialog, DatabaseConstants.TabContainer, DatabaseConstants.TitlesTab);
+                ScriptInterface.ValueChange(DatabaseConstants.ReportDialog, DatabaseConstants.Title1Box, Settings.Title1);
+                ScriptInterface.ValueChange(DatabaseConstants.ReportDialog, DatabaseConstants.Title2Box, Settings.Title2);
+                ScriptInterface.ValueChange(DatabaseConstants.ReportDialog, DatabaseConstants.Title3Box, Settings.Title3);
             }
             catch (Exception exc)
             {

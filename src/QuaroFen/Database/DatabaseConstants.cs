@@ -8,15 +8,15 @@ namespace QuaroFen.Database
     internal static class DatabaseConstants
     {
         /// <summary>The host's report dialog, also the command that opens it.</summary>
-        internal const string IsInTeklaStructuresKey = "xs_report_dialog";
+        internal const string ReportDialog = "xs_report_dialog";
         internal const string TabContainer = "report_tabs";
         internal const string DisplayTab = "display_tab";
         internal const string DisplayBox = "display_created_report";
         internal const string OtherDisplayBox = "display_application";
-        internal const string RichtModelObjects = "titles_tab";
-        internal const string ReportName1 = "title1";
-        internal const string ReportName2 = "title2";
-        internal const string ReportName3 = "title3";
+        internal const string TitlesTab = "titles_tab";
+        internal const string Title1Box = "title1";
+        internal const string Title2Box = "title2";
+        internal const string Title3Box = "title3";
 
         /// <summary>Settings holding ';'-separated folders that are searched for Excel templates, in this order.</summary>
         internal const string TeklaPathAppKey = "XS_DIR";
