@@ -156,17 +156,17 @@ namespace QuaroFen
           Button bButton = (Button)GetControl(typeof(Button), pPanel.Controls);
           TextBox tbTextBox = (TextBox)GetControl(typeof(TextBox), pPanel.Controls);
           ComboBox cbComboBox = (ComboBox)GetControl(typeof(ComboBox), pPanel.Controls);
-          String iMaxLength = String.Empty;
+          String strMaxLength = String.Empty;
 
           if (cbComboBox != null)
           {
-            iMaxLength = ExtractFirstMatch(cbComboBox.SelectedItem.ToString());
+            strMaxLength = ExtractFirstMatch(cbComboBox.SelectedItem.ToString());
           }
 
-          Int32 iml = String.IsNullOrEmpty(iMaxLength) ? NoMaxLength : Int32.Parse(iMaxLength);
+          Int32 iMaxLength = String.IsNullOrEmpty(strMaxLength) ? NoMaxLength : Int32.Parse(strMaxLength);
           String strCustomFileName = tbTextBox == null ? String.Empty : tbTextBox.Text;
 
-          sbFileName.Append(GetFileName(bButton, strCustomFileName, iml));
+          sbFileName.Append(GetFileName(bButton, strCustomFileName, iMaxLength));
         }
 
         return sbFileName.ToString();
@@ -266,15 +266,15 @@ namespace QuaroFen
             ComboBox cbDelimiterSelector = null;
             if (!aElement[2].Equals(NullText))
             {
-              var pSource = ExtractFirstMatch(aElement[2]);
-              var iMaxLength = NoMaxLength;
-              if (!String.IsNullOrEmpty(pSource))
+              var strIndex = ExtractFirstMatch(aElement[2]);
+              var iSelectedIndex = NoMaxLength;
+              if (!String.IsNullOrEmpty(strIndex))
               {
-                iMaxLength = Int32.Parse(pSource);
+                iSelectedIndex = Int32.Parse(strIndex);
               }
               cbDelimiterSelector = (ComboBox)GetControl(typeof(ComboBox), pTempPanel.Controls);
-              // Restores the saved index itself, not a length, despite the variable name.
-              cbDelimiterSelector.SelectedIndex = iMaxLength;
+              // Restores the saved index itself, not a length.
+              cbDelimiterSelector.SelectedIndex = iSelectedIndex;
 
               pTempPanel.Controls.Add(cbDelimiterSelector);
 
@@ -378,8 +378,8 @@ namespace QuaroFen
       // through the combo box's parent.
       var pPanel = (Panel)((ComboBox)sender).Parent;
       var tbCustomText = (TextBox)GetControl(typeof(TextBox), pPanel.Controls);
-      var iNum = ExtractFirstMatch(((ComboBox)sender).SelectedItem.ToString());
-      tbCustomText.MaxLength = String.IsNullOrEmpty(iNum) ? NoMaxLength : Int32.Parse(iNum);
+      var strMaxLength = ExtractFirstMatch(((ComboBox)sender).SelectedItem.ToString());
+      tbCustomText.MaxLength = String.IsNullOrEmpty(strMaxLength) ? NoMaxLength : Int32.Parse(strMaxLength);
     }
 
     private void CreateInputTextBox(Button bButton)
