@@ -69,21 +69,19 @@ class Comparers
         /// </summary>
         internal static int CompareNames(string first, string second)
         {
-            char[] aa = first.ToCharArray();
-            char[] bb = second.ToCharArray();
-            int numa = aa.Length;
-            int numb = bb.Length;
-            int num = numa < numb ? numa : numb;
+            char[] firstChars = first.ToCharArray();
+            char[] secondChars = second.ToCharArray();
+            int length = firstChars.Length < secondChars.Length ? firstChars.Length : secondChars.Length;
 
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < length; i++)
             {
-                if (aa[i] != bb[i])
+                if (firstChars[i] != secondChars[i])
                 {
-                    if (char.IsUpper(aa[i]) && char.IsLower(bb[i]))
+                    if (char.IsUpper(firstChars[i]) && char.IsLower(secondChars[i]))
                     {
                         return -1;
                     }
-                    if (char.IsUpper(bb[i]) && char.IsLower(aa[i]))
+                    if (char.IsUpper(secondChars[i]) && char.IsLower(firstChars[i]))
                     {
                         return 1;
                     }
