@@ -105,7 +105,7 @@ internal class ExcelReportWriter
 
             //get the current folder
             string SV_Current_Directory = System.IO.Directory.GetCurrentDirectory();
-            object SV_Excel_WB_Name = SV_Current_Directory + @"\" + ReportConstants.SettingsFileName + @"\" + SV_Report_File_Name;
+            object SV_Excel_WB_Name = SV_Current_Directory + @"\" + ReportConstants.ReportFolderName + @"\" + SV_Report_File_Name;
 
             // Excel Interop calls can fail under a non-English culture, so en-US is set around the
             // call and restored after, also when Run throws.

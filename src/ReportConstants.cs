@@ -39,45 +39,43 @@ internal static class ReportConstants
         /// </summary>
         internal const string ZeroPadding = "000";
         internal const string XlsExtension = ".xls";
-        internal static readonly string AssemblyDirectory;
-        internal static string SettingsFileName;
+        internal static readonly string SettingsFilePath;
+        internal static string ReportFolderName;
 
         /// <summary>
-        /// Mutable at run time through ActiveSettings; the constructor only supplies the starting
+        /// Mutable at run time through OpenTemplateMessage; the constructor only supplies the starting
         /// value.
         /// </summary>
-        private static string activeSettings;
+        private static string openTemplateMessage;
 
-        internal static string ActiveSettings
+        internal static string OpenTemplateMessage
         {
             get
             {
-                return activeSettings;
+                return openTemplateMessage;
             }
             set
             {
-                activeSettings = value;
+                openTemplateMessage = value;
             }
         }
 
         /// <summary>
-        /// Runs once, before any member is first used, so AssemblyDirectory depends on where the
+        /// Runs once, before any member is first used, so SettingsFilePath depends on where the
         /// assembly holding ReportSettings is loaded from.
         /// </summary>
         static ReportConstants()
         {
             // GetDirectoryName strips the file name from the assembly location, so the subfolder
             // is resolved beside that assembly.
-            string directory =
+            SettingsFilePath =
                 System.IO.Path.Combine(
                     System.IO.Path.GetDirectoryName(
                         typeof(QuaroFen.ReportSettings).Assembly.Location),
                     "TeklaReportsONE\\TeklaReportsONE");
 
-            AssemblyDirectory = directory;
+            ReportFolderName = "ThisFile.Dual_ExcelSAP";
 
-            SettingsFileName = "ThisFile.Dual_ExcelSAP";
-
-            activeSettings = "m122";
+            openTemplateMessage = "m122";
         }
     }

@@ -42,7 +42,7 @@ public class ReportRunTests
     /// <summary>Hands the settings to the macro's entry point as the dialog does: through the settings file.</summary>
     private static (List<string> Messages, List<string> Host) CreateReports(ReportSettings settings)
     {
-        File.WriteAllText(ReportConstants.AssemblyDirectory, ModelObjectResolver.Serialize(settings));
+        File.WriteAllText(ReportConstants.SettingsFilePath, ModelObjectResolver.Serialize(settings));
         return Run.Watch(() => MultiReportGenerator.CreateReports(new HostScript()));
     }
 
@@ -78,7 +78,7 @@ public class ReportRunTests
             Assert.Equal(new[] { "host: Select 100,11,300,31,12", "host: Select 100,11,300,31,12", "host: Select 200,21,22,40", "host: Select 200,21,22,40", "host: Select 21,11" },
                 run.Host.Where(l => l.StartsWith("host: Select")));
             Assert.True(Directory.Exists(Path.Combine(model.Path, "axm19744Phase_2")));
-            Assert.False(File.Exists(ReportConstants.AssemblyDirectory));
+            Assert.False(File.Exists(ReportConstants.SettingsFilePath));
         }
     }
 

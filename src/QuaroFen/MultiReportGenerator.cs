@@ -217,11 +217,11 @@ namespace QuaroFen
                                 string desc = description.Substring(0, description.Length - ("vbs").Length);
                                 // The first name part, such as "x" from "x.vbs", is passed as the
                                 // application name to look up.
-                                cc_OpenOtherApplicationAsynch(modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.SettingsFileName + Path.DirectorySeparatorChar + desc, collectionNames[0]);
+                                cc_OpenOtherApplicationAsynch(modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.ReportFolderName + Path.DirectorySeparatorChar + desc, collectionNames[0]);
                             }
                             else
                             {
-                                string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.SettingsFileName + Path.DirectorySeparatorChar + description;
+                                string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.ReportFolderName + Path.DirectorySeparatorChar + description;
                                 // Other outputs are opened with the shell's associated program,
                                 // and only if the file exists in the model's report folder.
                                 if (File.Exists(path))
@@ -234,7 +234,7 @@ namespace QuaroFen
                         }
                         else
                         {
-                            string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.SettingsFileName + Path.DirectorySeparatorChar + description;
+                            string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.ReportFolderName + Path.DirectorySeparatorChar + description;
                             if (File.Exists(path))
                             {
                                 Process myProcess = new Process();
@@ -297,11 +297,11 @@ namespace QuaroFen
                                 if (collectionNames[1] == "vbs")
                                 {
                                     string desc = description.Substring(0, description.Length - ("vbs").Length);
-                                    cc_OpenOtherApplicationAsynch(modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.SettingsFileName + Path.DirectorySeparatorChar + desc, collectionNames[0]);
+                                    cc_OpenOtherApplicationAsynch(modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.ReportFolderName + Path.DirectorySeparatorChar + desc, collectionNames[0]);
                                 }
                                 else
                                 {
-                                    string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.SettingsFileName + Path.DirectorySeparatorChar + description;
+                                    string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.ReportFolderName + Path.DirectorySeparatorChar + description;
                                     if (File.Exists(path))
                                     {
                                         Process myProcess = new Process();
@@ -312,7 +312,7 @@ namespace QuaroFen
                             }
                             else
                             {
-                                string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.SettingsFileName + Path.DirectorySeparatorChar + description;
+                                string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.ReportFolderName + Path.DirectorySeparatorChar + description;
                                 if (File.Exists(path))
                                 {
                                     Process myProcess = new Process();
@@ -363,13 +363,13 @@ namespace QuaroFen
                                 if (collectionNames[1] == "vbs")
                                 {
                                     string desc = description.Substring(0, description.Length - ("vbs").Length);
-                                    cc_OpenOtherApplicationAsynch(modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.SettingsFileName + Path.DirectorySeparatorChar + desc, collectionNames[0]);
+                                    cc_OpenOtherApplicationAsynch(modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.ReportFolderName + Path.DirectorySeparatorChar + desc, collectionNames[0]);
                                 }
                                 else
                                 {
                                     // In this mode the file is started without an existence check.
                                     // A missing file throws inside the try and is caught below.
-                                    string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.SettingsFileName + Path.DirectorySeparatorChar + description;
+                                    string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.ReportFolderName + Path.DirectorySeparatorChar + description;
                                     Process myProcess = new Process();
                                     myProcess.StartInfo = new ProcessStartInfo(path);
                                     myProcess.Start();
@@ -377,7 +377,7 @@ namespace QuaroFen
                             }
                             else
                             {
-                                string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.SettingsFileName + Path.DirectorySeparatorChar + description;
+                                string path = modelInfo.ModelPath + Path.DirectorySeparatorChar + ReportConstants.ReportFolderName + Path.DirectorySeparatorChar + description;
                                 Process myProcess = new Process();
                                 myProcess.StartInfo = new ProcessStartInfo(path);
                                 myProcess.Start();
@@ -607,14 +607,14 @@ namespace QuaroFen
         private static void cc_GetAppSettings()
         {
             var appSetValue = SettingsCache.ReadSetting(DatabaseConstants.ReportDirectoryKey);
-            // A blank or whitespace value keeps the current ReportConstants.SettingsFileName. This
+            // A blank or whitespace value keeps the current ReportConstants.ReportFolderName. This
             // folder name is later placed between the model path and each report file name.
-            if (!string.IsNullOrWhiteSpace(appSetValue)) ReportConstants.SettingsFileName = appSetValue;
+            if (!string.IsNullOrWhiteSpace(appSetValue)) ReportConstants.ReportFolderName = appSetValue;
             // Report options come from a file that another process writes. The file is deleted
             // right after it is read, so each run needs a freshly written file. If the file is
             // missing, ReadAllText throws here, and CreateReports has no handler for that.
-            Settings = ModelObjectResolver.Deserialize<ReportSettings>(File.ReadAllText(ReportConstants.AssemblyDirectory));
-            File.Delete(ReportConstants.AssemblyDirectory);
+            Settings = ModelObjectResolver.Deserialize<ReportSettings>(File.ReadAllText(ReportConstants.SettingsFilePath));
+            File.Delete(ReportConstants.SettingsFilePath);
         }
 
         private static void cc_SelectUserInterfaceValuesInTeklaStructures(string changedValue, string other)

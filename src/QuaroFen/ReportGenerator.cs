@@ -226,9 +226,9 @@ namespace QuaroFen
                         {
                             FileInfo templateFile = ReportPathLocator.FindInReportFolders(reportView.Items[i].ToString() + ".xsl");
                             // The editor starts only if the template file exists and the user
-                            // confirms the dialog. ActiveSettings has its %PATH% placeholder
+                            // confirms the dialog. OpenTemplateMessage has its %PATH% placeholder
                             // replaced by the template path.
-                            if (templateFile.Exists && MessageBox.Show(ReportConstants.ActiveSettings.Replace("%PATH%", templateFile.FullName), openTemplateMenuItem.Text, MessageBoxButtons.OKCancel) == DialogResult.OK)
+                            if (templateFile.Exists && MessageBox.Show(ReportConstants.OpenTemplateMessage.Replace("%PATH%", templateFile.FullName), openTemplateMenuItem.Text, MessageBoxButtons.OKCancel) == DialogResult.OK)
                             {
                                 string argumentsLanguage = ResourceStrings.axm(16748) + base.Localization.Language + "\"";
                                 string argumentsXSL = ResourceStrings.axm(16747) + SettingsCache.GetSetting(ResourceStrings.axm(19566)) + ResourceStrings.axm(16752) + templateFile.FullName + "\"";
@@ -477,7 +477,7 @@ namespace QuaroFen
             reportSettings.Display = displayOption;
 
             // The settings are written before the macro runs so that the macro can read them.
-            File.WriteAllText(ReportConstants.AssemblyDirectory, ModelObjectResolver.Serialize<ReportSettings>(reportSettings));
+            File.WriteAllText(ReportConstants.SettingsFilePath, ModelObjectResolver.Serialize<ReportSettings>(reportSettings));
             // The macro text is decoded, its placeholder is replaced with the location of this
             // assembly, and the result is encoded again to base64 before it is passed to RunMacro.
             string macro = Encoding.UTF8.GetString(Convert.FromBase64String(ReportConstants.EmbeddedScriptData)).Replace(ResourceStrings.axm(16725), typeof(ReportGenerator).Assembly.Location);
@@ -542,9 +542,9 @@ namespace QuaroFen
             this.toolTip.SetToolTip(this.reportView, this.Translator.GetText("CROSSREF=GuiReportNamesDescription"));
             this.toolTip.SetToolTip(this.reportOverwrite, this.Translator.GetText("CROSSREF=GuiReportOverwriteDescription"));
             this.openTemplateMenuItem.Text = this.Translator.GetText("CROSSREF=GuiReportsGeneratorOpenFilesTextForm");
-            // ActiveSettings is replaced with its translated text. Its %PATH% placeholder is
+            // OpenTemplateMessage is replaced with its translated text. Its %PATH% placeholder is
             // filled in later, when a template is opened.
-            ReportConstants.ActiveSettings = this.Translator.GetText(ReportConstants.ActiveSettings);
+            ReportConstants.OpenTemplateMessage = this.Translator.GetText(ReportConstants.OpenTemplateMessage);
             this.title1Label.Text = this.title1Label.Text.Replace("%SYSVER%", "1.2.2");
             this.title2Label.Text = this.title2Label.Text.Replace("%SYSVER%", ResourceStrings.axm(16502));
             this.title3Label.Text = this.title3Label.Text.Replace("%SYSVER%", ResourceStrings.axm(16496));
